@@ -53,7 +53,7 @@ namespace AppShell {
 							bgL = ImageLayout2.Zoom;
 							break;
 						case 5:
-							bgL = ImageLayout2.CenterOnScreen;
+							bgL = ImageLayout2.None;
 							break;
 						default:
 							bgL = ImageLayout2.Tile;
@@ -72,28 +72,28 @@ namespace AppShell {
 					int setting = FloraScreensaver.Properties.Settings.Default.TransitionEffect;
 					switch (setting) {
 						case 1:
-							tE = TransitionKind.CenterOnScreen;
+							tE = TransitionKind.None;
 							break;
 						case 2:
-							tE = TransitionKind.Center;
+							tE = TransitionKind.Fade;
 							break;
 						case 3:
-							tE = TransitionKind.Stretch;
+							tE = TransitionKind.SlideUp;
 							break;
 						case 4:
-							tE = TransitionKind.Tile;
+							tE = TransitionKind.SlideLeft;
 							break;
 						case 5:
-							tE = TransitionKind.Zoom;
+							tE = TransitionKind.Random;
 							break;
 						case 6:
-							tE = TransitionKind.BlindsHorizontal;
+							tE = TransitionKind.SlideRight;
 							break;
 						case 7:
-							tE = TransitionKind.BlindsVertical;
+							tE = TransitionKind.SlideDown;
 							break;
 						default:
-							tE = TransitionKind.CenterOnScreen;
+							tE = TransitionKind.None;
 							break;
 					}
 				}
@@ -139,17 +139,17 @@ namespace AppShell {
 			Center,
 			Stretch,
 			Zoom,
-			CenterOnScreen,
+			None,
 		}
 		public enum TransitionKind {
 			Default,
-			CenterOnScreen,
-			Center,
-			Stretch,
-			Tile,
-			Zoom,
-			BlindsHorizontal,
-			BlindsVertical,
+			None,
+			Fade,
+			SlideUp,
+			SlideLeft,
+			Random,
+			SlideRight,
+			SlideDown,
 		}
 	}
 }

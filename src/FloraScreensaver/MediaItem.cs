@@ -310,20 +310,20 @@ namespace FloraScreensaver
 								false;
 							this.frmSettings.dtCaptions.Rows[i]["Position"] =
 								frm.frmCaption.cmbPosition.SelectedIndex;
-							this.frmSettings.dtCaptions.Rows[i]["CaptionX"] =
+							this.frmSettings.dtCaptions.Rows[i]["X"] =
 								(int)frm.frmCaption.nudCaptionX.Value;
-							this.frmSettings.dtCaptions.Rows[i]["CaptionY"] =
+							this.frmSettings.dtCaptions.Rows[i]["Y"] =
 								(int)frm.frmCaption.nudCaptionY.Value;
 							// "{Transparent}" is stored in place of a color string.
 							this.frmSettings.dtCaptions.Rows[i]["BackColor"] =
 								frm.frmCaption.chkBackColorTransp.Checked ? "{Transparent}" : Module.ColorToString(frm.frmCaption.btnBackColor.BackColor);
 							this.frmSettings.dtCaptions.Rows[i]["FontColor"] =
 								Module.ColorToString(frm.frmCaption.btnFontColor.BackColor);
-							this.frmSettings.dtCaptions.Rows[i]["ShadowColor"] =
+							this.frmSettings.dtCaptions.Rows[i]["FontShadowColor"] =
 								Module.ColorToString(frm.frmCaption.btnShadowColor.BackColor);
 							this.frmSettings.dtCaptions.Rows[i]["FontSize"] =
 								(int)frm.frmCaption.nudFontSize.Value;
-							this.frmSettings.dtCaptions.Rows[i]["FontName"] =
+							this.frmSettings.dtCaptions.Rows[i]["FontFamily"] =
 								frm.frmCaption.cmbFontFamily.SelectedItem.ToString();
 							this.frmSettings.dtCaptions.Rows[i]["FontBold"] =
 								frm.frmCaption.chkBold.Checked;
@@ -333,12 +333,12 @@ namespace FloraScreensaver
 								frm.frmCaption.chkUnderline.Checked;
 							this.frmSettings.dtCaptions.Rows[i]["FontStrikeout"] =
 								frm.frmCaption.chkStrikeout.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["Antialias"] =
+							this.frmSettings.dtCaptions.Rows[i]["FontAntialias"] =
 								frm.frmCaption.chkAntialias.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["ShadowFont"] =
+							this.frmSettings.dtCaptions.Rows[i]["FontShadow"] =
 								frm.frmCaption.chkShadow.Checked;
 							// The alignment values are 0 for left, 1 for center and 2 for right.
-							this.frmSettings.dtCaptions.Rows[i]["TextAlign"] =
+							this.frmSettings.dtCaptions.Rows[i]["TextAlignment"] =
 								frm.frmCaption.rdAlignLeft.Checked ? 0 :
 									frm.frmCaption.rdAlignCenter.Checked ? 1 : 2;
 						}
@@ -347,27 +347,29 @@ namespace FloraScreensaver
 					{
 						//add
 						DataRow row = this.frmSettings.dtCaptions.NewRow();
-						row["FilePath"] = this.Filepath;
+						row["ImageFullPath"] = this.Filepath;
+						row["Guid"] = this.Guid;
 						row["Caption"] = frm.txtCaption.Text;
+						frmCaption.FillDefaultCaptionSettings(row);
 						if (frm.frmCaption != null)
 						{
 							row["PreviewMode"] =
 								false;
 							row["Position"] =
 								frm.frmCaption.cmbPosition.SelectedIndex;
-							row["CaptionX"] =
+							row["X"] =
 								(int)frm.frmCaption.nudCaptionX.Value;
-							row["CaptionY"] =
+							row["Y"] =
 								(int)frm.frmCaption.nudCaptionY.Value;
 							row["BackColor"] =
 								frm.frmCaption.chkBackColorTransp.Checked ? "{Transparent}" : Module.ColorToString(frm.frmCaption.btnBackColor.BackColor);
 							row["FontColor"] =
 								Module.ColorToString(frm.frmCaption.btnFontColor.BackColor);
-							row["ShadowColor"] =
+							row["FontShadowColor"] =
 								Module.ColorToString(frm.frmCaption.btnShadowColor.BackColor);
 							row["FontSize"] =
 								(int)frm.frmCaption.nudFontSize.Value;
-							row["FontName"] =
+							row["FontFamily"] =
 								frm.frmCaption.cmbFontFamily.SelectedItem.ToString();
 							row["FontBold"] =
 								frm.frmCaption.chkBold.Checked;
@@ -377,11 +379,11 @@ namespace FloraScreensaver
 								frm.frmCaption.chkUnderline.Checked;
 							row["FontStrikeout"] =
 								frm.frmCaption.chkStrikeout.Checked;
-							row["Antialias"] =
+							row["FontAntialias"] =
 								frm.frmCaption.chkAntialias.Checked;
-							row["ShadowFont"] =
+							row["FontShadow"] =
 								frm.frmCaption.chkShadow.Checked;
-							row["TextAlign"] =
+							row["TextAlignment"] =
 								frm.frmCaption.rdAlignLeft.Checked ? 0 :
 									frm.frmCaption.rdAlignCenter.Checked ? 1 : 2;
 						}

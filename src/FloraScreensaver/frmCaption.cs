@@ -91,16 +91,17 @@ namespace FloraScreensaver
 		{
 			cmbFontFamily.Items.Clear();
 			cmbFontFamily.LoadFontFamilies();
-			// The order of these items is the stored Position index (0 = Left_Top … 8 =
-			// Fullscreen), and the switch in cmbPosition_SelectedIndexChanged depends on it.
+			// The order of these items is the stored Position index as frmMain draws it (0 =
+			// Left_Top … 8 = Fullscreen, the center), and the switch in
+			// cmbPosition_SelectedIndexChanged depends on it.
 			int index = cmbPosition.Items.Add(Localizer.GetString("Left_Top"));
-			int index2 = cmbPosition.Items.Add(Localizer.GetString("Left_Bottom"));
-			int index3 = cmbPosition.Items.Add(Localizer.GetString("Right_Top"));
-			int index4 = cmbPosition.Items.Add(Localizer.GetString("Right_Bottom"));
 			int index5 = cmbPosition.Items.Add(Localizer.GetString("Top_Center"));
-			int index6 = cmbPosition.Items.Add(Localizer.GetString("Left_Center"));
+			int index3 = cmbPosition.Items.Add(Localizer.GetString("Right_Top"));
 			cmbPosition.Items.Add(Localizer.GetString("Right_Center"));
+			int index4 = cmbPosition.Items.Add(Localizer.GetString("Right_Bottom"));
 			cmbPosition.Items.Add(Localizer.GetString("Bottom_Center"));
+			int index2 = cmbPosition.Items.Add(Localizer.GetString("Left_Bottom"));
+			int index6 = cmbPosition.Items.Add(Localizer.GetString("Left_Center"));
 			cmbPosition.Items.Add(Localizer.GetString("Fullscreen"));
 			if (dr == null)
 			{
@@ -189,7 +190,7 @@ namespace FloraScreensaver
 		/// </summary>
 		public static DataRow FillDefaultCaptionSettings(DataRow dr)
 		{
-			dr["Visible"] = true;
+			dr["PreviewMode"] = true;
 			dr["Position"] = int.Parse(Settings.Default.Position.ToString());
 			dr["X"] = Settings.Default.X;
 			dr["Y"] = Settings.Default.Y;

@@ -10,8 +10,8 @@ using Microsoft.Win32;
 using System.Threading;
 using System.ComponentModel;
 using AppShell;
-using TransitionEffect = AppShell.SlideshowSettings.TransitionEffect;
-using ImageLayoutMode = AppShell.SlideshowSettings.ImageLayoutMode;
+using TransitionEffect = AppShell.SlideshowSettings.TransitionKind;
+using ImageLayoutMode = AppShell.SlideshowSettings.ImageLayout2;
 
 namespace FloraScreensaver
 {
@@ -100,6 +100,20 @@ namespace FloraScreensaver
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                     @"\Microsoft\Bliss Slideshow\",
                     Module.ScreensaverTheme);
+
+        /// <summary>
+        /// The user's image and caption list, shared with the settings dialog.
+        /// </summary>
+        public static string ConfigPath
+        {
+            // The theme name is appended directly to the settings folder name. Each theme
+            // therefore keeps its own config.xml under the user's application data.
+            get
+            {
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+                        Path.Combine("Microsoft\\Bliss Slideshow Settings" + Module.ScreensaverTheme, "config.xml"));
+            }
+        }
 
         public frmMain()
         {
@@ -560,7 +574,7 @@ namespace FloraScreensaver
             }
 
             // Only return images that are included.
-            if (dtImages.Rows[SelectedImageK]["Include"].ToString().ToLower() == "true")
+            if (dtImages.Rows[SelectedImageK]["bEnabled"].ToString().ToLower() == "true")
             {
                     return SelectedImageK;
             }
@@ -611,9 +625,9 @@ namespace FloraScreensaver
 
                             int j = GetNextImageFilepath();
 
-                            // %ProgramData% in stored paths is replaced with the theme's image
+                            // {machine} in stored paths is replaced with the theme's image
                             // folder at load time.
-                            filepath = dtImages.Rows[SelectedImageK]["ImageFilepath"].ToString().Replace(@"%ProgramData%", ImageFolder);
+                            filepath = dtImages.Rows[SelectedImageK]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, ImageFolder);
 
                             // Save next image
                             ImagesShowedFilepath.Add(filepath);
@@ -642,7 +656,7 @@ namespace FloraScreensaver
                     {
                         #region single image
                         int j = GetNextImageFilepath();
-                        filepath = dtImages.Rows[SelectedImageK]["ImageFilepath"].ToString().Replace(@"%ProgramData%", ImageFolder);
+                        filepath = dtImages.Rows[SelectedImageK]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, ImageFolder);
                         #endregion
                     }
 
@@ -659,10 +673,10 @@ namespace FloraScreensaver
                     {
                         // The loop does not stop at the first match, so the last caption row with
                         // this ID is used.
-                        if (dtCaptions.Rows[j]["ID"].ToString() == datetaken)
+                        if (dtCaptions.Rows[j]["Guid"].ToString() == datetaken)
                         {
                             dr = dtCaptions.Rows[j];
-                            CaptionToShow = dr["Description"].ToString();
+                            CaptionToShow = dr["Caption"].ToString();
 
                         }
                     }
@@ -1070,9 +1084,9 @@ namespace FloraScreensaver
             // caption is drawn.
             if (i != null)
             {
-                // A missing caption row, or ShowCaption set to true, uses the style from the
+                // A missing caption row, or PreviewMode set to true, uses the style from the
                 // settings. Otherwise the style stored in the caption row is used.
-                if (i.dr == null || bool.Parse(i.dr["ShowCaption"].ToString()))
+                if (i.dr == null || bool.Parse(i.dr["PreviewMode"].ToString()))
                 {
                     ShowDateTaken1(i);
                 }
@@ -1098,7 +1112,7 @@ namespace FloraScreensaver
             }
             else if (i.dr != null)
             {
-                CaptionToShow = i.dr["Description"].ToString();
+                CaptionToShow = i.dr["Caption"].ToString();
                 string fulldescription = "";
 
                 // Pick the description languages the user wants when the default caption is not shown.
@@ -1436,7 +1450,7 @@ namespace FloraScreensaver
                         Bitmap bm = new Bitmap(wimg, himg);
                         using (Graphics bg = Graphics.FromImage(bm))
                         {
-                            using (SolidBrush b = new SolidBrush(backcolor))
+                            using (SolidBrush b = new SolidBrush(fontcolor))
                             {
                                 SizeF textsize = bg.MeasureString(CaptionToShow, f);
                                 int w = (int)textsize.Width;
@@ -1511,9 +1525,9 @@ namespace FloraScreensaver
                                 }
 
 
-                                if (fontcolor != Color.Transparent)
+                                if (backcolor != Color.Transparent)
                                 {
-                                    using (SolidBrush sb = new SolidBrush(fontcolor))
+                                    using (SolidBrush sb = new SolidBrush(backcolor))
                                     {
                                         bg.FillRectangle(sb, draw_position_x, draw_position_y, w, h);
                                     }
@@ -1552,10 +1566,7 @@ namespace FloraScreensaver
         /// </summary>
         private void LoadFadeSettings()
         {
-            // The theme name is appended directly to the settings folder name. Each theme
-            // therefore keeps its own config.xml under the user's application data.
-            string dest = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-                        Path.Combine("Microsoft\\Bliss Slideshow Settings" + Module.ScreensaverTheme, "config.xml"));
+            string dest = ConfigPath;
             bool themechanges = false;
 
             // On first run, the theme's default config.xml is copied from the install path
@@ -1601,19 +1612,19 @@ namespace FloraScreensaver
                     dtCaptions = new DataTable("Captions");
                 }
 
-                // Only a freshly copied file gets its %ProgramData% placeholders rewritten in the
+                // Only a freshly copied file gets its {machine} placeholders rewritten in the
                 // loaded rows. AcceptChanges then marks those rows as unchanged.
                 if (themechanges)
                 {
                     // Update filepath
                     for (int i = 0; i < dtImages.Rows.Count; i++)
                     {
-                        dtImages.Rows[i]["ImageFilepath"] = dtImages.Rows[i]["ImageFilepath"].ToString().Replace(@"%ProgramData%", ImageFolder);
+                        dtImages.Rows[i]["ImageFullPath"] = dtImages.Rows[i]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, ImageFolder);
                         dtImages.Rows[i].AcceptChanges();
                     }
                     for (int i = 0; i < dtCaptions.Rows.Count; i++)
                     {
-                        dtCaptions.Rows[i]["ImageFilepath"] = dtCaptions.Rows[i]["ImageFilepath"].ToString().Replace(@"%ProgramData%", ImageFolder);
+                        dtCaptions.Rows[i]["ImageFullPath"] = dtCaptions.Rows[i]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, ImageFolder);
                         dtCaptions.Rows[i].AcceptChanges();
                     }
 

@@ -43,6 +43,10 @@ namespace FloraScreensaver
             this.tsbEnableDisable = new System.Windows.Forms.ToolStripButton();
             this.btnUp = new System.Windows.Forms.ToolStripButton();
             this.btnDown = new System.Windows.Forms.ToolStripButton();
+            this.btnAddImages = new System.Windows.Forms.ToolStripButton();
+            this.btnOpenImages = new System.Windows.Forms.ToolStripButton();
+            this.btnRemove = new System.Windows.Forms.ToolStripButton();
+            this.btnResetImages = new System.Windows.Forms.ToolStripButton();
             this.tabMisc = new System.Windows.Forms.TabPage();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.chkDE = new System.Windows.Forms.CheckBox();
@@ -98,6 +102,8 @@ namespace FloraScreensaver
             this.mnuMain = new System.Windows.Forms.MenuStrip();
             this.mnuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRecentFiles = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRecentFolders = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLanguages = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLanguage = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLanguageMore = new System.Windows.Forms.ToolStripMenuItem();
@@ -201,6 +207,10 @@ namespace FloraScreensaver
             // 
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnAddImages,
+            this.btnOpenImages,
+            this.btnRemove,
+            this.btnResetImages,
             this.tsbEnableDisable,
             this.btnUp,
             this.btnDown});
@@ -226,6 +236,34 @@ namespace FloraScreensaver
             this.btnDown.Image = global::AppShell.Icons.arrow_down_green;
             this.btnDown.Name = "btnDown";
             this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
+            // 
+            // btnAddImages
+            // 
+            resources.ApplyResources(this.btnAddImages, "btnAddImages");
+            this.btnAddImages.Image = global::AppShell.Icons.AddIcon;
+            this.btnAddImages.Name = "btnAddImages";
+            this.btnAddImages.Click += new System.EventHandler(this.btnAddImages_Click);
+            // 
+            // btnOpenImages
+            // 
+            resources.ApplyResources(this.btnOpenImages, "btnOpenImages");
+            this.btnOpenImages.Image = global::AppShell.Icons.folder;
+            this.btnOpenImages.Name = "btnOpenImages";
+            this.btnOpenImages.Click += new System.EventHandler(this.btnOpenImages_Click);
+            // 
+            // btnRemove
+            // 
+            resources.ApplyResources(this.btnRemove, "btnRemove");
+            this.btnRemove.Image = global::AppShell.Icons.delete;
+            this.btnRemove.Name = "btnRemove";
+            this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
+            // 
+            // btnResetImages
+            // 
+            resources.ApplyResources(this.btnResetImages, "btnResetImages");
+            this.btnResetImages.Image = global::AppShell.Icons.exit;
+            this.btnResetImages.Name = "btnResetImages";
+            this.btnResetImages.Click += new System.EventHandler(this.btnResetImages_Click);
             // 
             // tabMisc
             // 
@@ -663,6 +701,8 @@ namespace FloraScreensaver
             // mnuFile
             // 
             this.mnuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuRecentFiles,
+            this.mnuRecentFolders,
             this.mnuExit});
             this.mnuFile.Name = "mnuFile";
             resources.ApplyResources(this.mnuFile, "mnuFile");
@@ -673,6 +713,18 @@ namespace FloraScreensaver
             this.mnuExit.Name = "mnuExit";
             resources.ApplyResources(this.mnuExit, "mnuExit");
             this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
+            // 
+            // mnuRecentFiles
+            // 
+            this.mnuRecentFiles.Name = "mnuRecentFiles";
+            resources.ApplyResources(this.mnuRecentFiles, "mnuRecentFiles");
+            this.mnuRecentFiles.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.mFileHelper_SelectedRecentFile);
+            // 
+            // mnuRecentFolders
+            // 
+            this.mnuRecentFolders.Name = "mnuRecentFolders";
+            resources.ApplyResources(this.mnuRecentFolders, "mnuRecentFolders");
+            this.mnuRecentFolders.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.mFileHelper_SelectedRecentFolder);
             // 
             // mnuLanguages
             // 
@@ -941,6 +993,12 @@ namespace FloraScreensaver
         private System.Windows.Forms.Button btnResetCaptions;
         private System.Windows.Forms.ToolStripButton btnUp;
         private System.Windows.Forms.ToolStripButton btnDown;
+        private System.Windows.Forms.ToolStripButton btnAddImages;
+        private System.Windows.Forms.ToolStripButton btnOpenImages;
+        private System.Windows.Forms.ToolStripButton btnRemove;
+        private System.Windows.Forms.ToolStripButton btnResetImages;
+        internal System.Windows.Forms.ToolStripMenuItem mnuRecentFiles;
+        internal System.Windows.Forms.ToolStripMenuItem mnuRecentFolders;
         private System.Windows.Forms.RadioButton rdoAlignLeft;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.RadioButton rdoAlignRight;

@@ -22,11 +22,10 @@ namespace FloraScreensaver
         public DataSet ds = new DataSet();
 
         /// <summary>
-        /// Per-user file: the application-data folder, then a subfolder named from a resource
-        /// prefix plus Module.ScreensaverTheme, then the list file name. Read on load and rewritten
+        /// Per-user file shared with the slideshow (frmMain.ConfigPath). Read on load and rewritten
         /// on OK.
         /// </summary>
-        private string strImageListPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.Combine(ResourceStringTable.ReadLengthPrefixedString(13204) + Module.ScreensaverTheme, ResourceStringTable.ReadLengthPrefixedString(13235)));
+        private string strImageListPath = frmMain.ConfigPath;
         private RecentFilesHelper mFileHelper = new RecentFilesHelper();
 
         public frmSettings()
@@ -193,7 +192,7 @@ namespace FloraScreensaver
                     // accepts ("True" or "False"); anything else throws.
                     bool bIsEnabled = bool.Parse(dtImages.Rows[i]["bEnabled"].ToString());
 
-                    MediaItem item = new MediaItem(dtImages.Rows[i]["ImageFullPath"].ToString(), dtImages.Rows[i]["ImageGUID"].ToString(), bIsEnabled);
+                    MediaItem item = new MediaItem(dtImages.Rows[i]["ImageFullPath"].ToString(), dtImages.Rows[i]["ID"].ToString(), bIsEnabled);
                     item.frmSettings = this;
 
                     pnl.Controls.Add(item);
@@ -257,8 +256,8 @@ namespace FloraScreensaver
             SlideshowSettings.ImageChangeInterval = (int)numChangeInterval.Value;
             // Inverse of the -1 mapping in frmSettings_Load, so the combo item order must match
             // the enum order.
-            SlideshowSettings.Layout = (SlideshowSettings.LayoutType)(cboLayout.SelectedIndex + 1);
-            SlideshowSettings.Transition = (SlideshowSettings.TransitionType)(cboTransition.SelectedIndex + 1);
+            SlideshowSettings.Layout = (SlideshowSettings.ImageLayout2)(cboLayout.SelectedIndex + 1);
+            SlideshowSettings.Transition = (SlideshowSettings.TransitionKind)(cboTransition.SelectedIndex + 1);
 
             Properties.Settings.Default.SameImageForAllMonitors = chkCopyImageSameAllMonitors.Checked;
             Properties.Settings.Default.Position = cboLocation.SelectedIndex;
@@ -298,7 +297,7 @@ namespace FloraScreensaver
             // may already be owned by the DataSet it was read from.
             dsImages.Tables.Add(dtImages.Copy());
             dsImages.Tables.Add(dtCaptions.Copy());
-            dsImages.WriteXml(strImageListPath);
+            dsImages.WriteXml(strImageListPath, XmlWriteMode.WriteSchema);
             
             SlideshowSettings.ResetCache();
          
@@ -341,12 +340,15 @@ namespace FloraScreensaver
                     // position is reduced by i. With items 2 and 5 selected, row 2 goes first and
                     // the second removal takes row 5 - 1 = 4.
                     dtImages.Rows.RemoveAt(positions[i] - i);
-                    // The item that slid into the emptied slot takes the selection.
-                    MediaItem item = (MediaItem)pnl.Controls[positions[i] - i];
-                    item.Selected = true;
+                    // The item that slid into the emptied slot takes the selection, if there is one.
+                    if (positions[i] - i < pnl.Controls.Count)
+                    {
+                        MediaItem item = (MediaItem)pnl.Controls[positions[i] - i];
+                        item.Selected = true;
 
-                    pnl.ScrollControlIntoView(MediaItem.SelectedControl);
-                    item.Invalidate();
+                        pnl.ScrollControlIntoView(MediaItem.SelectedControl);
+                        item.Invalidate();
+                    }
                 }
             }
         }
@@ -468,6 +470,7 @@ namespace FloraScreensaver
                         string strGUID = Guid.NewGuid().ToString();
 
                         MediaItem item = new MediaItem(strFile, strGUID);
+                        item.frmSettings = this;
                         // The panel child and the table row go in at the same index. Every handler
                         // that maps a panel position to dtImages.Rows relies on the two keeping
                         // the same order.
@@ -476,7 +479,7 @@ namespace FloraScreensaver
 
                         DataRow dr = dtImages.NewRow();
                         dr["ImageFullPath"] = strFile;
-                        dr["ImageGUID"] = strGUID;
+                        dr["ID"] = strGUID;
                         dr["bEnabled"] = true;
 
                         dtImages.Rows.InsertAt(dr, iInsertIndex);
@@ -556,7 +559,7 @@ namespace FloraScreensaver
 
                 Properties.Settings.Default.TextAlignment = (rdoAlignLeft.Checked ? 0 : (rdoAlignCenter.Checked ? 1 : 2));
 
-                // New rows keep only the path and caption text of the old ones; all other columns
+                // New rows keep only the path, caption text and Guid of the old ones; all other columns
                 // come from frmCaption.FillDefaultCaptionSettings. They are collected in a list
                 // before Clear, while the old rows can still be read.
                 List<DataRow> lstDataRow = new List<DataRow>();
@@ -564,7 +567,8 @@ namespace FloraScreensaver
                 {
                     DataRow drNew = dtCaptions.NewRow();
                     drNew["ImageFullPath"] = dtCaptions.Rows[i]["ImageFullPath"].ToString();
-                    drNew["strCaption"] = dtCaptions.Rows[i]["strCaption"].ToString();
+                    drNew["Caption"] = dtCaptions.Rows[i]["Caption"].ToString();
+                    drNew["Guid"] = dtCaptions.Rows[i]["Guid"].ToString();
 
                     drNew = frmCaption.FillDefaultCaptionSettings(drNew);
                     
@@ -789,7 +793,7 @@ namespace FloraScreensaver
                     DirectoryInfo di = Directory.CreateDirectory(Path.GetDirectoryName(strImageListPath));
                 }
                 
-                string strFileNameSource = Path.Combine(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node").OpenSubKey("Syveto B").OpenSubKey(Module.ScreensaverTheme).GetValue("DefaultContentFolder").ToString(), ResourceStringTable.ReadLengthPrefixedString(13235));
+                string strFileNameSource = Path.Combine(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node").OpenSubKey("Syveto B").OpenSubKey(Module.ScreensaverTheme).GetValue("DefaultContentFolder").ToString(), Path.GetFileName(strImageListPath));
                 if (File.Exists(strFileNameSource))       
                 {
                     File.Copy(strFileNameSource, strImageListPath, true);
@@ -808,7 +812,7 @@ namespace FloraScreensaver
                 {
                     dtCaptions = dsImages.Tables[1];
                 }
-                string strFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Syveto B\" + Module.ScreensaverTheme;
+                string strFolder = frmMain.ImageFolder;
 
                 if (bReset != false)
                 {
