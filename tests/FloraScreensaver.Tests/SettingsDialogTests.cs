@@ -68,7 +68,7 @@ namespace FloraScreensaver.Tests
             File.WriteAllText(Path.Combine(top, "notes.txt"), "not a picture");
 
             string question = TestSupport.Click("No", () => Drop(top));
-            Assert.NotNull(question);
+            Assert.Contains("No", question);
             Assert.Equal(new[] { "top.png" }, ListedNames());
             Assert.Equal(top, form.mnuRecentFolders.DropDownItems[0].Text);
 

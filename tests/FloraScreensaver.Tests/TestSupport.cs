@@ -82,8 +82,8 @@ namespace FloraScreensaver.Tests
         }
 
         /// <summary>
-        /// Runs open; the first new window it shows is handed to answer, and its texts are
-        /// returned.
+        /// Runs open; the first new window it shows is handed to answer, and its texts (with a
+        /// message box's message) are returned.
         /// </summary>
         internal static string Answer(Action open, Action<Form> answer)
         {
@@ -98,7 +98,9 @@ namespace FloraScreensaver.Tests
                     if (dialog != null)
                     {
                         timer.Stop();
-                        texts = string.Join("\n", Controls(dialog).Select(c => c.Text));
+                        // Mono's message box keeps its text in a field of its own.
+                        FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        texts = string.Join("\n", Controls(dialog).Select(c => c.Text)) + "\n" + (message == null ? "" : message.GetValue(dialog));
                         answer(dialog);
                     }
                 };

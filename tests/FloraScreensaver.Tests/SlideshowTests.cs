@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Xml;
+using FloraScreensaver.Properties;
+using Xunit;
+
+namespace FloraScreensaver.Tests
+{
+    /// <summary>
+    /// The slideshow's reading of the shared list: order, resume and the captions it draws.
+    /// </summary>
+    public class SlideshowTests
+    {
+        public SlideshowTests()
+        {
+            TestSupport.Reset();
+        }
+
+        /// <summary>
+        /// A first run, which copies the installed default list, and then the given pictures.
+        /// </summary>
+        private static frmMain FirstRun(params bool[] enabled)
+        {
+            frmMain slideshow = new frmMain();
+            TestSupport.Call(slideshow, "LoadFadeSettings");
+            Assert.True(File.Exists(frmMain.ConfigPath));
+            for (int i = 0; i < enabled.Length; i++)
+            {
+                slideshow.dtImages.Rows.Add(i.ToString(), TestSupport.Picture(i + ".png", 2 * slideshow.Height, slideshow.Height), enabled[i]);
+            }
+            return slideshow;
+        }
+
+        [Fact]
+        public void SequentialOrderSkipsDisabledWrapsAndResumesAfterTheLastShown()
+        {
+            frmMain slideshow = FirstRun(true, false, true);
+            Assert.Equal(0, slideshow.GetNextImageFilepath());
+            Assert.Equal(2, slideshow.GetNextImageFilepath());
+            Assert.Equal(0, slideshow.GetNextImageFilepath());
+            Assert.Equal("0", Settings.Default.LastImageGuid);
+
+            slideshow.ds.WriteXml(frmMain.ConfigPath, XmlWriteMode.WriteSchema);
+            Settings.Default.TransitionEffect = 1;
+            frmMain next = new frmMain();
+            TestSupport.Call(next, "FrmMain_Shown", null, EventArgs.Empty);
+            Assert.Equal(2, next.SelectedImageK);
+            Assert.NotNull(next.BackgroundImage);
+            next.Dispose();
+        }
+
+        private static DataRow Caption(frmMain slideshow, string text, bool settingsStyle)
+        {
+            DataRow row = frmCaption.FillDefaultCaptionSettings(slideshow.dtCaptions.NewRow());
+            row["Guid"] = "0";
+            row["Caption"] = text;
+            row["PreviewMode"] = settingsStyle;
+            row["Position"] = 0;
+            row["X"] = 0;
+            row["Y"] = 0;
+            row["BackColor"] = "Blue";
+            row["FontColor"] = "Red";
+            slideshow.dtCaptions.Rows.Add(row);
+            return row;
+        }
+
+        /// <summary>
+        /// Draws the next picture's caption and gives the height of the caption box at the top
+        /// left in the given colour.
+        /// </summary>
+        private static int BoxHeight(frmMain slideshow, Color box)
+        {
+            ImageWithCaption shown = slideshow.GetNextImage();
+            TestSupport.Call(slideshow, "ShowDateTaken", shown);
+            Bitmap bitmap = (Bitmap)shown.Image;
+            int height = 0;
+            while (height < bitmap.Height && Near(bitmap.GetPixel(1, height), box))
+            {
+                height++;
+            }
+            return height;
+        }
+
+        private static bool Near(Color a, Color b)
+        {
+            return Math.Abs(a.R - b.R) < 40 && Math.Abs(a.G - b.G) < 40 && Math.Abs(a.B - b.B) < 40;
+        }
+
+        [Fact]
+        public void CaptionUsesTheSettingsStyleOrTheRowsOwn()
+        {
+            Settings.Default.BackColor = Color.Yellow;
+            Settings.Default.Position = 0;
+            Settings.Default.X = 0;
+            Settings.Default.Y = 0;
+            frmMain slideshow = FirstRun(true);
+            DataRow row = Caption(slideshow, "Rosa", true);
+            Assert.True(BoxHeight(slideshow, Color.Yellow) > 5);
+
+            row["PreviewMode"] = false;
+            slideshow.SelectedImageK = -1;
+            Assert.True(BoxHeight(slideshow, Color.Blue) > 5);
+        }
+
+        [Fact]
+        public void DescriptionLinesFollowTheChosenLanguages()
+        {
+            frmMain slideshow = FirstRun(true);
+            Caption(slideshow, "Rosa\nRose\nRose", false);
+            int all = BoxHeight(slideshow, Color.Blue);
+
+            Settings.Default.DescEnglish = false;
+            slideshow.SelectedImageK = -1;
+            int two = BoxHeight(slideshow, Color.Blue);
+
+            Settings.Default.DescGerman = false;
+            slideshow.SelectedImageK = -1;
+            int one = BoxHeight(slideshow, Color.Blue);
+            Assert.True(one > 5 && two > one && all > two, one + " " + two + " " + all);
+
+            Settings.Default.ShowDefaultCaption = true;
+            Settings.Default.DefaultCaption = "";
+            slideshow.SelectedImageK = -1;
+            Assert.Equal(0, BoxHeight(slideshow, Color.Blue));
+        }
+    }
+}
