@@ -34,6 +34,8 @@ namespace FloraScreensaver
                     new frmMain(screen.Bounds).Show();
                 }
                 Application.Run();
+                // Mono's Application.Exit closes no form, so frmMain_FormClosed may not have saved.
+                Properties.Settings.Default.Save();
             }
             else if (mode == "/p")
             {
@@ -41,7 +43,8 @@ namespace FloraScreensaver
             }
             else
             {
-                Application.Run(new frmSettings());
+                // Shown modally: OK and Cancel close it by setting DialogResult.
+                new frmSettings().ShowDialog();
             }
         }
     }

@@ -83,6 +83,7 @@ namespace FloraScreensaver
 			this.lblCaption.Name = "lblCaption";
 			this.lblCaption.Text = "Caption (one line each: Latin, English, German):";
 			this.txtCaption.Location = new System.Drawing.Point(12, 30);
+			this.txtCaption.AcceptsReturn = true;
 			this.txtCaption.Multiline = true;
 			this.txtCaption.Name = "txtCaption";
 			this.txtCaption.ScrollBars = ScrollBars.Vertical;
