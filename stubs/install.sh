@@ -7,14 +7,14 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 bin="$here/../src/FloraScreensaver/bin/Debug/net48"
-dir=$(mkdir -p "${1:-${XDG_DATA_HOME:-$HOME/.local/share}/FloraScreensaver}" && cd "${1:-${XDG_DATA_HOME:-$HOME/.local/share}/FloraScreensaver}" && pwd)
+dir=$(mkdir -p "${1:-${XDG_DATA_HOME:-$HOME/.local/share}/belbenex Flora}" && cd "${1:-${XDG_DATA_HOME:-$HOME/.local/share}/belbenex Flora}" && pwd)
 url=${2:-$(sed -n 's:.*<value>\(http.*version.txt\)</value>.*:\1:p' "$bin/FloraScreensaver.exe.config")}
 reg=${MONO_REGISTRY_PATH:-/usr/share/.mono/registry}/LocalMachine/software
 
 mkdir -p "$dir/update"
 cp "$bin/config.xml" "$dir/config.xml"
 sed "s|@URL@|$url|" "$here/AddInUpgradeChecker.sh" > "$dir/update/AddInUpgradeChecker.exe"
-sed "s|@REG@|$reg|; s|@DIR@|$dir|" "$here/uninstall.sh" > "$dir/uninstall.exe"
+sed "s|@REG@|$reg|g; s|@DIR@|$dir|g" "$here/uninstall.sh" > "$dir/uninstall.exe"
 chmod +x "$dir/update/AddInUpgradeChecker.exe" "$dir/uninstall.exe"
 # The program's update address (Properties.Settings.UpdateURL).
 sed -i "s|<value>http.*version.txt</value>|<value>$url</value>|" "$bin/FloraScreensaver.exe.config"

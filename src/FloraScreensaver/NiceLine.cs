@@ -8,6 +8,11 @@ namespace FloraScreensaver
     /// </summary>
     public class NiceLine : Control
     {
+        public NiceLine()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             int y = Height / 2;

@@ -14,6 +14,8 @@ namespace FloraScreensaver
         static void Main(string[] args)
         {
             frmLanguage.SetLanguage();
+            // Windows shows a failed handler's error and goes on; Mono would end the program.
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { Module.ShowError(e.Exception); };
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

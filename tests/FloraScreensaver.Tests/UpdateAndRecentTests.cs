@@ -21,7 +21,7 @@ namespace FloraScreensaver.Tests
             {
                 File.WriteAllText(file, publishedVersion + "\n");
             }
-            Settings.Default.UpdateURL = new Uri(file).AbsoluteUri;
+            Settings.Default["UpdateURL"] = new Uri(file).AbsoluteUri;
             return TestSupport.Click(button, () => UpdateHelper.CheckVersion(false));
         }
 

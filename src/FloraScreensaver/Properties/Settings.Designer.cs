@@ -470,14 +470,11 @@ namespace FloraScreensaver.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://www.maker.example/flora/version.txt")]
         public string UpdateURL {
             get {
                 return ((string)(this["UpdateURL"]));
-            }
-            set {
-                this["UpdateURL"] = value;
             }
         }
     }
