@@ -56,6 +56,7 @@ namespace FloraScreensaver.Tests
             Assert.Equal(2, Panel.Controls.Count);
             MediaItem tile = (MediaItem)Panel.Controls[0];
             Assert.Equal(a, tile.Filepath);
+            Assert.False(TestSupport.Field<Label>(tile, "lblDisabled").Visible);
             Assert.Equal("64x48", TestSupport.Field<Label>(tile, "lblDimensions").Text);
             Assert.Equal(new[] { a, b }, form.mnuRecentFiles.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
         }
@@ -133,6 +134,23 @@ namespace FloraScreensaver.Tests
         }
 
         [Fact]
+        public void PagesFollowTheListOnTheLeft()
+        {
+            Assert.Equal(4, TestSupport.Field<ListBox>(form, "lstPages").Items.Count);
+            TestSupport.Field<ListBox>(form, "lstPages").SelectedIndex = 3;
+            Assert.Equal(3, TestSupport.Field<TabControl>(form, "tabsMain").SelectedIndex);
+        }
+
+        [Fact]
+        public void TileMenuCopiesThePath()
+        {
+            string picture = TestSupport.Picture("copied.png");
+            Drop(picture);
+            TestSupport.Call(Panel.Controls[0], "copyToClipboardToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(picture, Clipboard.GetText());
+        }
+
+        [Fact]
         public void OkRefusesWithoutEnabledPictureAndSavesTheListForTheSlideshow()
         {
             string refusal = TestSupport.Click("OK", () => TestSupport.Call(form, "btnOK_Click", null, EventArgs.Empty));
@@ -144,8 +162,14 @@ namespace FloraScreensaver.Tests
             form.dtCaptions.Rows.Add(frmCaption.FillDefaultCaptionSettings(form.dtCaptions.NewRow()));
             form.dtCaptions.Rows[0]["Guid"] = form.dtImages.Rows[0]["ID"];
             form.dtCaptions.Rows[0]["Caption"] = "Latin\nEnglish";
+            TestSupport.Field<ComboBox>(form, "cboTransition").SelectedIndex = 3;
+            TestSupport.Field<ComboBox>(form, "cboLayout").SelectedIndex = 4;
+            TestSupport.Field<CheckBox>(form, "chkDE").Checked = false;
             TestSupport.Call(form, "btnOK_Click", null, EventArgs.Empty);
             Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(AppShell.SlideshowSettings.TransitionKind.SlideLeft, AppShell.SlideshowSettings.Transition);
+            Assert.Equal(AppShell.SlideshowSettings.ImageLayout2.None, AppShell.SlideshowSettings.Layout);
+            Assert.False(Settings.Default.DescGerman);
 
             frmMain slideshow = new frmMain();
             TestSupport.Call(slideshow, "LoadFadeSettings");
