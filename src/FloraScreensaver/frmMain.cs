@@ -610,8 +610,9 @@ namespace FloraScreensaver
                         }
                         // A new file is picked when nothing is queued yet, when the current one
                         // has been shown on ScreenCount screens, or when this form has reached the
-                        // newest entry. Otherwise the queued path is reused.
-                        if (ImagesShowedFilepath.Count == 0 || (ImageScreensShowedCount[ImageShowedIndex] == ScreenCount || ImageScreensShowedIndexes[ImageScreensShowedIndexes.Count - 1] == ImageShowedIndex))
+                        // newest entry. Otherwise the queued path is reused, also by a form that has
+                        // shown nothing yet.
+                        if (ImagesShowedFilepath.Count == 0 || (ImageShowedIndex >= 0 && (ImageScreensShowedCount[ImageShowedIndex] == ScreenCount || ImageScreensShowedIndexes[ImageScreensShowedIndexes.Count - 1] == ImageShowedIndex)))
                         {
                             if (ImageScreensShowedCount.Count > 0)
                             {
@@ -649,6 +650,14 @@ namespace FloraScreensaver
                                 p++;
                             }
                             ImageScreensShowedCount[ImageShowedIndex] = ImageScreensShowedCount[ImageShowedIndex] + 1;
+                            // The queued picture's row gives this form its caption.
+                            for (int j = 0; j < dtImages.Rows.Count; j++)
+                            {
+                                if (dtImages.Rows[j]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, ImageFolder) == filepath)
+                                {
+                                    SelectedImageK = j;
+                                }
+                            }
                         }
                         #endregion
                     }

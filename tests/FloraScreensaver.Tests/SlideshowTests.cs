@@ -16,6 +16,9 @@ namespace FloraScreensaver.Tests
         public SlideshowTests()
         {
             TestSupport.Reset();
+            frmMain.ImagesShowedFilepath.Clear();
+            frmMain.ImageScreensShowedCount.Clear();
+            frmMain.ImageScreensShowedIndexes.Clear();
         }
 
         /// <summary>
@@ -49,6 +52,28 @@ namespace FloraScreensaver.Tests
             Assert.Equal(2, next.SelectedImageK);
             Assert.NotNull(next.BackgroundImage);
             next.Dispose();
+        }
+
+        [Fact]
+        public void EveryScreenShowsTheSamePictureWithItsCaption()
+        {
+            Settings.Default.SameImageForAllMonitors = true;
+            frmMain.ScreenCount = 2;
+            frmMain first = FirstRun(true, true, true);
+            for (int i = 0; i < 3; i++)
+            {
+                first.dtCaptions.Rows.Add(frmCaption.FillDefaultCaptionSettings(first.dtCaptions.NewRow()));
+                first.dtCaptions.Rows[i]["Guid"] = i.ToString();
+                first.dtCaptions.Rows[i]["Caption"] = "caption " + i;
+            }
+            first.ds.WriteXml(frmMain.ConfigPath, XmlWriteMode.WriteSchema);
+            frmMain second = new frmMain();
+            TestSupport.Call(second, "LoadFadeSettings");
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Equal("caption " + (i % 3), first.GetNextImage().Caption);
+                Assert.Equal("caption " + (i % 3), second.GetNextImage().Caption);
+            }
         }
 
         private static DataRow Caption(frmMain slideshow, string text, bool settingsStyle)
