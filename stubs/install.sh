@@ -7,7 +7,9 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 bin="$here/../src/FloraScreensaver/bin/Debug/net48"
-dir=$(mkdir -p "${1:-${XDG_DATA_HOME:-$HOME/.local/share}/belbenex Flora}" && cd "${1:-${XDG_DATA_HOME:-$HOME/.local/share}/belbenex Flora}" && pwd)
+dir=${1:-${XDG_DATA_HOME:-$HOME/.local/share}/belbenex Flora}
+mkdir -p "$dir"
+dir=$(cd "$dir" && pwd)
 url=${2:-$(sed -n 's:.*<value>\(http.*version.txt\)</value>.*:\1:p' "$bin/FloraScreensaver.exe.config")}
 reg=${MONO_REGISTRY_PATH:-/usr/share/.mono/registry}/LocalMachine/software
 
