@@ -100,6 +100,7 @@ namespace FloraScreensaver
             rdoRandomOrder.Checked = SlideshowSettings.RandomOrder;
             rdoSequentialOrder.Checked = !SlideshowSettings.RandomOrder;
             chkStartNext.Checked = Properties.Settings.Default.StartNext;
+            chkStartNext.Visible = rdoSequentialOrder.Checked;
 
             // NumericUpDown throws when the value lies outside 1 to 10000000, the range set in the
             // designer.
@@ -335,6 +336,7 @@ namespace FloraScreensaver
 
                 for (int i = 0; i < positions.Count; i++)
                 {
+                    pnl.AutoScrollPosition = Point.Empty;
                     pnl.Controls.Remove(controls[i]);
                     // Each earlier removal shifts later rows down by one, so the i-th saved
                     // position is reduced by i. With items 2 and 5 selected, row 2 goes first and
@@ -473,9 +475,13 @@ namespace FloraScreensaver
                         item.frmSettings = this;
                         // The panel child and the table row go in at the same index. Every handler
                         // that maps a panel position to dtImages.Rows relies on the two keeping
-                        // the same order.
+                        // the same order. Mono's flow layout puts every row that lies above a
+                        // scrolled panel's top at one spot, so the panel is laid out unscrolled.
+                        Point scroll = pnl.AutoScrollPosition;
+                        pnl.AutoScrollPosition = Point.Empty;
                         pnl.Controls.Add(item);
                         pnl.Controls.SetChildIndex(item, iInsertIndex);
+                        pnl.AutoScrollPosition = new Point(-scroll.X, -scroll.Y);
 
                         DataRow dr = dtImages.NewRow();
                         dr["ImageFullPath"] = strFile;
@@ -651,6 +657,7 @@ namespace FloraScreensaver
                 int iIndex = pnl.Controls.IndexOf(MediaItem.SelectedControl);
                 if (iIndex > 0)
                 {
+                    pnl.AutoScrollPosition = Point.Empty;
                     pnl.Controls.SetChildIndex(MediaItem.SelectedControl, iIndex - 1);
 
                     // Row values are copied into a new row while the old one is still in the
@@ -679,6 +686,7 @@ namespace FloraScreensaver
                 int iIndex = pnl.Controls.IndexOf(MediaItem.SelectedControl);
                 if (iIndex < pnl.Controls.Count - 1)
                 {
+                    pnl.AutoScrollPosition = Point.Empty;
                     pnl.Controls.SetChildIndex(MediaItem.SelectedControl, iIndex + 1);
 
                     // Same move as in btnUp_Click, one place later; the last item is skipped by
@@ -903,6 +911,8 @@ namespace FloraScreensaver
 
         private void mnuExit_Click(object sender, EventArgs e)
         {
+            // Mono's Application.Exit raises no FormClosed, so the geometry is saved here.
+            SavePositionAndSizeOfWindow();
             Application.Exit();
         }
 
@@ -1017,6 +1027,7 @@ namespace FloraScreensaver
             }
             else
             {
+                this.StartPosition = FormStartPosition.Manual;
                 this.Width = Properties.Settings.Default.Width;
                 if (Properties.Settings.Default.Height != 0)
                 {
