@@ -40,7 +40,7 @@ namespace FloraScreensaver
 
         private BackgroundWorker slideshow = new BackgroundWorker();
 
-        private System.Random r;
+        private System.Random r = new Random();
         /// <summary>
         /// Fade progress in percent
         /// </summary>
@@ -96,9 +96,9 @@ namespace FloraScreensaver
         /// <summary>
         /// The native image folder
         /// </summary>
-        public static string ImageFolder = string.Concat(
+        public static string ImageFolder = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                    @"\Microsoft\Bliss Slideshow\",
+                    "Microsoft", "Bliss Slideshow",
                     Module.ScreensaverTheme);
 
         /// <summary>
@@ -230,8 +230,6 @@ namespace FloraScreensaver
                 // The first image goes up at once, and the timer shows the next one after
                 // ImageChangeInterval seconds, replacing the designer's 5000 ms.
                 timer1.Interval = (SlideshowSettings.ImageChangeInterval * 1000);
-                // The GetNextImage calls here run before the worker starts. They create r through
-                // GetNextImageFilepath, and the worker later draws random transitions from r.
                 ImageWithCaption i = GetNextImage();
                 ShowDateTaken(i);
                 this.BackgroundImage = i.Image;
@@ -670,8 +668,13 @@ namespace FloraScreensaver
                     }
 
                     // The bitmap is turned upright before captions are drawn, so captions are not
-                    // rotated with it.
-                    Image img = RotateFlipImageAccordingToExif(System.Drawing.Image.FromFile(filepath));
+                    // rotated with it. The 32-bit copy takes captions on indexed pictures (GIF) and
+                    // fades with alpha blending.
+                    Image img;
+                    using (Image loaded = System.Drawing.Image.FromFile(filepath))
+                    {
+                        img = new Bitmap(RotateFlipImageAccordingToExif(loaded));
+                    }
                     DataRow dr = null;
                     string CaptionToShow = "";
                     // datetaken holds the image row's ID, which is the key into the caption table.
@@ -1247,6 +1250,16 @@ namespace FloraScreensaver
                                     break;
                             }
 
+                            // A background box is filled behind the text unless BackColor is
+                            // Transparent.
+                            if (Properties.Settings.Default.BackColor != Color.Transparent)
+                            {
+                                using (SolidBrush sb = new SolidBrush(Properties.Settings.Default.BackColor))
+                                {
+                                    bg.FillRectangle(sb, draw_position_x, draw_position_y, w, h);
+                                }
+                            }
+
                             StringFormat sf = new StringFormat();
 
                             // 0 = left, 1 = center, 2 = right
@@ -1270,16 +1283,6 @@ namespace FloraScreensaver
                                 // the full width keeps the box's left edge at the computed
                                 // position.
                                 draw_position_x += (int)textsize.Width;
-                            }
-
-                            // A background box is filled behind the text unless BackColor is
-                            // Transparent.
-                            if (Properties.Settings.Default.BackColor != Color.Transparent)
-                            {
-                                using (SolidBrush sb = new SolidBrush(Properties.Settings.Default.BackColor))
-                                {
-                                    bg.FillRectangle(sb, draw_position_x, draw_position_y, w, h);
-                                }
                             }
 
                             if (Properties.Settings.Default.FontAntialias)
@@ -1509,6 +1512,14 @@ namespace FloraScreensaver
                                         break;
                                 }
 
+                                if (backcolor != Color.Transparent)
+                                {
+                                    using (SolidBrush sb = new SolidBrush(backcolor))
+                                    {
+                                        bg.FillRectangle(sb, draw_position_x, draw_position_y, w, h);
+                                    }
+                                }
+
                                 StringFormat sf = new StringFormat();
 
                                 // 0 = left, 1 = center, 2 = right
@@ -1533,14 +1544,6 @@ namespace FloraScreensaver
                                     draw_position_x += (int)textsize.Width;
                                 }
 
-
-                                if (backcolor != Color.Transparent)
-                                {
-                                    using (SolidBrush sb = new SolidBrush(backcolor))
-                                    {
-                                        bg.FillRectangle(sb, draw_position_x, draw_position_y, w, h);
-                                    }
-                                }
 
                                 if (FontAntialiased)
                                 {

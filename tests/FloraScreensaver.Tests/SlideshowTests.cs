@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using System.Xml;
 using FloraScreensaver.Properties;
 using Xunit;
@@ -22,13 +23,12 @@ namespace FloraScreensaver.Tests
         }
 
         /// <summary>
-        /// A first run, which copies the installed default list, and then the given pictures.
+        /// The slideshow with the user's empty list, and then the given pictures.
         /// </summary>
-        private static frmMain FirstRun(params bool[] enabled)
+        private static frmMain WithPictures(params bool[] enabled)
         {
             frmMain slideshow = new frmMain();
             TestSupport.Call(slideshow, "LoadFadeSettings");
-            Assert.True(File.Exists(frmMain.ConfigPath));
             for (int i = 0; i < enabled.Length; i++)
             {
                 slideshow.dtImages.Rows.Add(i.ToString(), TestSupport.Picture(i + ".png", 2 * slideshow.Height, slideshow.Height), enabled[i]);
@@ -37,9 +37,29 @@ namespace FloraScreensaver.Tests
         }
 
         [Fact]
+        public void FirstRunCopiesTheInstalledListAndShowsItsPictures()
+        {
+            Settings.Default.TransitionEffect = 1;
+            File.Delete(frmMain.ConfigPath);
+            using (frmSettings settings = new frmSettings())
+            {
+                settings.Show();
+                Control tile = TestSupport.Field<FlowLayoutPanel>(settings, "pnl").Controls[1];
+                Assert.Equal("40x30", TestSupport.Field<Label>(tile, "lblDimensions").Text);
+            }
+
+            File.Delete(frmMain.ConfigPath);
+            frmMain slideshow = new frmMain();
+            TestSupport.Call(slideshow, "FrmMain_Shown", null, EventArgs.Empty);
+            Assert.Equal(Path.Combine(frmMain.ImageFolder, "flora1.png"), slideshow.dtImages.Rows[0]["ImageFullPath"]);
+            Assert.NotNull(slideshow.BackgroundImage);
+            slideshow.Dispose();
+        }
+
+        [Fact]
         public void SequentialOrderSkipsDisabledWrapsAndResumesAfterTheLastShown()
         {
-            frmMain slideshow = FirstRun(true, false, true);
+            frmMain slideshow = WithPictures(true, false, true);
             Assert.Equal(0, slideshow.GetNextImageFilepath());
             Assert.Equal(2, slideshow.GetNextImageFilepath());
             Assert.Equal(0, slideshow.GetNextImageFilepath());
@@ -59,7 +79,7 @@ namespace FloraScreensaver.Tests
         {
             Settings.Default.SameImageForAllMonitors = true;
             frmMain.ScreenCount = 2;
-            frmMain first = FirstRun(true, true, true);
+            frmMain first = WithPictures(true, true, true);
             for (int i = 0; i < 3; i++)
             {
                 first.dtCaptions.Rows.Add(frmCaption.FillDefaultCaptionSettings(first.dtCaptions.NewRow()));
@@ -120,7 +140,7 @@ namespace FloraScreensaver.Tests
             Settings.Default.Position = 0;
             Settings.Default.X = 0;
             Settings.Default.Y = 0;
-            frmMain slideshow = FirstRun(true);
+            frmMain slideshow = WithPictures(true);
             DataRow row = Caption(slideshow, "Rosa", true);
             Assert.True(BoxHeight(slideshow, Color.Yellow) > 5);
 
@@ -130,9 +150,18 @@ namespace FloraScreensaver.Tests
         }
 
         [Fact]
+        public void CaptionIsDrawnOnAnIndexedPicture()
+        {
+            frmMain slideshow = WithPictures();
+            slideshow.dtImages.Rows.Add("0", TestSupport.Picture("indexed.gif", 2 * slideshow.Height, slideshow.Height), true);
+            Caption(slideshow, "Rosa", false);
+            Assert.True(BoxHeight(slideshow, Color.Blue) > 5);
+        }
+
+        [Fact]
         public void DescriptionLinesFollowTheChosenLanguages()
         {
-            frmMain slideshow = FirstRun(true);
+            frmMain slideshow = WithPictures(true);
             Caption(slideshow, "Rosa\nRose\nRose", false);
             int all = BoxHeight(slideshow, Color.Blue);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -16,8 +17,8 @@ namespace FloraScreensaver.Tests
 {
     /// <summary>
     /// Points the user's settings, data and Mono's registry at a temporary folder, with the
-    /// installed default list registered as the installer stand-in does, and starts each test
-    /// with no user list and default settings.
+    /// installed default list registered and its pictures laid as the installer stand-in does,
+    /// and starts each test with an empty user list and default settings.
     /// </summary>
     internal static class TestSupport
     {
@@ -32,14 +33,18 @@ namespace FloraScreensaver.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(install, "config.xml"));
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Themes").SetValue("InstallPath", install);
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\Syveto B\Themes").SetValue("DefaultContentFolder", install);
+            frmMain.ImageFolder = Path.Combine(Root, "images");
+            Picture("flora1.png", folder: "images");
+            Picture("flora2.png", folder: "images");
         }
 
         internal static void Reset()
         {
-            if (File.Exists(frmMain.ConfigPath))
-            {
-                File.Delete(frmMain.ConfigPath);
-            }
+            DataSet empty = new DataSet();
+            empty.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"));
+            empty.Clear();
+            Directory.CreateDirectory(Path.GetDirectoryName(frmMain.ConfigPath));
+            empty.WriteXml(frmMain.ConfigPath, XmlWriteMode.WriteSchema);
             Settings.Default.Reset();
             AppShell.SlideshowSettings.ResetCache();
             MediaItem.SelectedControl = null;
@@ -58,7 +63,7 @@ namespace FloraScreensaver.Tests
                 {
                     g.Clear(Color.Green);
                 }
-                bitmap.Save(path, ImageFormat.Png);
+                bitmap.Save(path, name.EndsWith(".gif") ? ImageFormat.Gif : ImageFormat.Png);
             }
             return path;
         }
