@@ -23,7 +23,9 @@ namespace AppShell {
 					FloraScreensaver.Module.ShowMessage(Resources.PlsReinst);
 					Application.Exit();
 				} else {
-					return registryKey.GetValue("Path").ToString();
+					using (registryKey) {
+						return registryKey.GetValue("Path").ToString();
+					}
 				}
 			} catch {
 				FloraScreensaver.Module.ShowMessage(Resources.PlsReinst);

@@ -49,6 +49,7 @@ namespace FloraScreensaver
 				LinearGradientBrush brush = new LinearGradientBrush(new Point(0,0), new Point(ibWidth, ibHeight), Color.White, Color.FromArgb (190, 190, 190));
 				brush.GammaCorrection = true;
 				g.FillRectangle(brush, 0, 0, ibWidth, ibHeight);
+				brush.Dispose();
 			}
 			catch
 			{

@@ -172,6 +172,8 @@ namespace FloraScreensaver
 		private void openFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			System.Diagnostics.Process p = System.Diagnostics.Process.Start(this.Filepath);
+			if (p != null)
+				p.Dispose();
 		}
 
 		private void showInExplorerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -422,6 +424,11 @@ namespace FloraScreensaver
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			// The picture holds its file open until it is disposed.
+			if (disposing && pboPicture.Image != null)
+			{
+				pboPicture.Image.Dispose();
 			}
 			base.Dispose(disposing);
 		}

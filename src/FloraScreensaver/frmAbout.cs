@@ -67,6 +67,8 @@ namespace FloraScreensaver
 		private void lblSupportEmail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			System.Diagnostics.Process process = System.Diagnostics.Process.Start("http://www.maker.example/contact/?app=flora");
+			if (process != null)
+				process.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

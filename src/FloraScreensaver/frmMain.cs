@@ -55,6 +55,11 @@ namespace FloraScreensaver
         /// </summary>
         private bool painting;
         /// <summary>
+        /// Held while a frame is composed and while the worker swaps or disposes images, so no
+        /// image is disposed while it is drawn.
+        /// </summary>
+        private readonly object imageLock = new object();
+        /// <summary>
         /// Random mode's current effect, 0–4, as interpreted by IsTransition. It starts at 0, so
         /// the first random transition is a slide left.
         /// </summary>
@@ -232,7 +237,9 @@ namespace FloraScreensaver
                 timer1.Interval = (SlideshowSettings.ImageChangeInterval * 1000);
                 ImageWithCaption i = GetNextImage();
                 ShowDateTaken(i);
-                this.BackgroundImage = i.Image;
+                // After repeated load failures the timer tries again.
+                if (i != null)
+                    this.BackgroundImage = i.Image;
                 timer1.Enabled = true;
             }
             else if (SlideshowSettings.Transition == TransitionEffect.Fade || SlideshowSettings.Transition == TransitionEffect.SlideUp || SlideshowSettings.Transition == TransitionEffect.SlideLeft || SlideshowSettings.Transition == TransitionEffect.Random || SlideshowSettings.Transition == TransitionEffect.SlideRight || SlideshowSettings.Transition == TransitionEffect.SlideDown)
@@ -242,13 +249,16 @@ namespace FloraScreensaver
                 stepDelay = (int)((decimal)(Properties.Settings.Default.TransitionDuration * 1000) / (decimal)mt);
                 ImageWithCaption i = GetNextImage();
                 ShowDateTaken(i);
+                // After repeated load failures there is nothing to show.
+                if (i == null)
+                    return;
                 // imasor is the picture on screen and im is the one coming in. The first
                 // transition starts right away, so the first picture only stays up while it runs.
                 imasor = i.Image;
                 ImageWithCaption f = GetNextImage();
                 ShowDateTaken(f);
                 
-                im = f.Image;
+                im = f != null ? f.Image : (Image)imasor.Clone();
                 
                 slidePosition = 0;
                 // The worker is attached only in the transition modes. Without a transition,
@@ -339,26 +349,33 @@ namespace FloraScreensaver
                         System.Threading.Thread.Sleep(SlideshowSettings.ImageChangeInterval * 1000);
 
                         // The faded-in image becomes the old one and the fade turns around
-                        imasor.Dispose();
-                        // imasor gets its own copy because im is disposed a few lines below and
-                        // then replaced by the next picture.
-                        imasor = (Image)im.Clone();
+                        lock (imageLock)
+                        {
+                            imasor.Dispose();
+                            // imasor gets its own copy because im is disposed a few lines below
+                            // and then replaced by the next picture.
+                            imasor = (Image)im.Clone();
+                        }
                         // The fade does not restart from zero after a swap; dc flips instead. With
                         // k held at 100 and dc now false, the next paint gives the cloned image
                         // (now imasor) opacity k/100 = 1 and the new im opacity 1 - k/100 = 0.
                         // That frame matches the one just shown, and k then counts down to 0 while
                         // im fades in.
                         dc = !dc;
-                        // The worker waits here until no paint is in progress, so im is not
-                        // disposed while OnPaintBackground is drawing it.
+                        // The worker waits here until no paint is in progress. im is disposed
+                        // under the paint's lock once the next picture is ready, so it is never
+                        // drawn disposed; after repeated load failures the last one comes again.
                         while (painting)
                         {
                             Application.DoEvents();
                         }
-                        im.Dispose();
                         ImageWithCaption i2 = GetNextImage();
                         ShowDateTaken(i2);
-                        im = i2.Image;
+                        lock (imageLock)
+                        {
+                            im.Dispose();
+                            im = i2 != null ? i2.Image : (Image)imasor.Clone();
+                        }
                         // r.Next(5) gives 0–4. IsTransition maps 0 to SlideLeft, 1 to SlideRight,
                         // 2 to SlideDown, 3 to SlideUp and 4 to Fade. A new choice is made only at
                         // a swap, so each transition runs with one effect throughout.
@@ -445,9 +462,12 @@ namespace FloraScreensaver
                         // incoming image becomes the old one, and a new picture is loaded to slide
                         // in over it.
                         System.Threading.Thread.Sleep(SlideshowSettings.ImageChangeInterval * 1000);
-                        imasor.Dispose();
-                        
-                        imasor = (Image)im.Clone();
+                        lock (imageLock)
+                        {
+                            imasor.Dispose();
+
+                            imasor = (Image)im.Clone();
+                        }
                         // slidePosition restarts at 0 so the next slide grows in from the edge
                         // again.
                         slidePosition = 0;
@@ -455,10 +475,13 @@ namespace FloraScreensaver
                         {
                             Application.DoEvents();
                         }
-                        im.Dispose();
                         ImageWithCaption i2 = GetNextImage();
                         ShowDateTaken(i2);
-                        im = i2.Image;
+                        lock (imageLock)
+                        {
+                            im.Dispose();
+                            im = i2 != null ? i2.Image : (Image)imasor.Clone();
+                        }
 
                         randomTransition = r.Next(5);
                         this.Invalidate();
@@ -576,6 +599,9 @@ namespace FloraScreensaver
             {
                     return SelectedImageK;
             }
+            // With no included image there is none to pick, and GetNextImage gives null.
+            else if (dtImages.Select("bEnabled = 'true'").Length == 0)
+                throw new InvalidOperationException("No image is included.");
             else
                 return GetNextImageFilepath();
         }
@@ -711,8 +737,15 @@ namespace FloraScreensaver
             ImageWithCaption i = GetNextImage();
             ShowDateTaken(i);
 
-            // Show the picture as the form background
-            this.BackgroundImage = i.Image;
+            // Show the picture as the form background. After repeated load failures the shown
+            // one stays.
+            if (i != null)
+            {
+                Image shown = this.BackgroundImage;
+                this.BackgroundImage = i.Image;
+                if (shown != null)
+                    shown.Dispose();
+            }
         }
 
         /// <summary>
@@ -722,7 +755,8 @@ namespace FloraScreensaver
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             // Without a transition, the base class paints BackgroundImage. Every effect instead
-            // composes one full frame offscreen and draws it in one call.
+            // composes one full frame offscreen and draws it in one call, under imageLock.
+            lock (imageLock)
             if (SlideshowSettings.Transition == TransitionEffect.None)
             {
                 base.OnPaintBackground(e);
@@ -920,8 +954,10 @@ namespace FloraScreensaver
                         else
                         {
                             int xs = Math.Max(xbezel1, this.Bounds.Width - slidePosition);
+                            // Screen pixels are converted to source columns with the zoom ratio,
+                            // as in the slide right.
                             grfx.DrawImage(im, new Rectangle(xs, 0, slidePosition,
-                                this.Bounds.Height), 0, 0, slidePosition, im.Height, GraphicsUnit.Pixel);
+                                this.Bounds.Height), 0, 0, (int)(slidePosition * wb1 / newwidth3), im.Height, GraphicsUnit.Pixel);
                         }
 
                         e.Graphics.DrawImage(Wallpaper, 0, 0);
@@ -1174,7 +1210,7 @@ namespace FloraScreensaver
                     int wimg = (int)AdjustedImageWidth(img);
                     int himg = this.Bounds.Height;
                     string font = Properties.Settings.Default.FontFamily == string.Empty ?
-                        this.Font.FontFamily.ToString() :
+                        this.Font.FontFamily.Name :
                         Properties.Settings.Default.FontFamily;
                     FontStyle fs = FontStyle.Regular;
                     if (Properties.Settings.Default.FontBold)
@@ -1301,11 +1337,14 @@ namespace FloraScreensaver
                             }
 
                             bg.DrawString(CaptionToShow, f, b, new PointF(draw_position_x, draw_position_y), sf);
+                            sf.Dispose();
                         }
 
                         // Draw the text
                         g.DrawImage(bm, new Rectangle(0, 0, img.Width, img.Height), new Rectangle(0, 0, bm.Width, bm.Height), GraphicsUnit.Pixel);
                     }
+                    bm.Dispose();
+                    f.Dispose();
                 }
             }
         }
@@ -1441,7 +1480,7 @@ namespace FloraScreensaver
                         int wimg = (int)AdjustedImageWidth(img);
                         int himg = this.Bounds.Height;
                         string font = FontFamily == string.Empty ?
-                            this.Font.FontFamily.ToString() :
+                            this.Font.FontFamily.Name :
                             FontFamily;
                         FontStyle fs = FontStyle.Regular;
                         if (FontBold)
@@ -1559,11 +1598,14 @@ namespace FloraScreensaver
                                 }
 
                                 bg.DrawString(CaptionToShow, f, b, new PointF(draw_position_x, draw_position_y), sf);
+                                sf.Dispose();
                             }
 
                             // Draw the text
                             g.DrawImage(bm, new Rectangle(0, 0, img.Width, img.Height), new Rectangle(0, 0, bm.Width, bm.Height), GraphicsUnit.Pixel);
                         }
+                        bm.Dispose();
+                        f.Dispose();
                     }
                 }
             }
@@ -1651,9 +1693,10 @@ namespace FloraScreensaver
             }
             catch (Exception ex)
             {
-                // Any read or parse failure shows an error and exits.
+                // Any read or parse failure shows an error and ends the program at once, before
+                // the Shown handler goes on with empty tables.
                 Module.ShowError("File does not exist!", ex);
-                Application.Exit();
+                Environment.Exit(1);
             }
         }
 

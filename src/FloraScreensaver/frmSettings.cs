@@ -53,6 +53,7 @@ namespace FloraScreensaver
                 Brush theBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(intWidth, intHeight), Color.White, Color.FromArgb(190, 190, 190));
                 ((System.Drawing.Drawing2D.LinearGradientBrush)theBrush).GammaCorrection = true;
                 g.FillRectangle(theBrush, 0, 0, intWidth, intHeight);
+                theBrush.Dispose();
             }
             catch
             {
@@ -390,22 +391,30 @@ namespace FloraScreensaver
             string strError = "";
 
             // The subfolder question is asked only when the folder has subfolders; otherwise only
-            // its top level is read.
-            if (Directory.GetDirectories(strRootFolder).Length > 0)
+            // its top level is read. A folder that can't be listed (gone, or no rights) returns
+            // the exception message as the error text.
+            try
             {
-                DialogResult dr = Module.ShowQuestionDialog(ResourceStringTable.ReadLengthPrefixedString(14263), Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(14350)));
-                if (dr == DialogResult.Yes)
+                if (Directory.GetDirectories(strRootFolder).Length > 0)
                 {
-                    strFiles = Directory.GetFiles(strRootFolder, "*.*", SearchOption.AllDirectories);
+                    DialogResult dr = Module.ShowQuestionDialog(ResourceStringTable.ReadLengthPrefixedString(14263), Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(14350)));
+                    if (dr == DialogResult.Yes)
+                    {
+                        strFiles = Directory.GetFiles(strRootFolder, "*.*", SearchOption.AllDirectories);
+                    }
+                    else
+                    {
+                        strFiles = Directory.GetFiles(strRootFolder, "*.*", SearchOption.TopDirectoryOnly);
+                    }
                 }
                 else
                 {
                     strFiles = Directory.GetFiles(strRootFolder, "*.*", SearchOption.TopDirectoryOnly);
                 }
             }
-            else
+            catch (Exception ex)
             {
-                strFiles = Directory.GetFiles(strRootFolder, "*.*", SearchOption.TopDirectoryOnly);
+                return ex.Message;
             }
             try
             {
@@ -481,6 +490,7 @@ namespace FloraScreensaver
                         pnl.AutoScrollPosition = Point.Empty;
                         pnl.Controls.Add(item);
                         pnl.Controls.SetChildIndex(item, iInsertIndex);
+                        pnl.SetFlowBreak(item, true);
                         pnl.AutoScrollPosition = new Point(-scroll.X, -scroll.Y);
 
                         DataRow dr = dtImages.NewRow();
@@ -1175,6 +1185,7 @@ namespace FloraScreensaver
             {
                 Module.ShowMessage("Hello, you run the software for the first time and there was no internet connection. The web update check was skipped. Please ensure that there is an interntet connection of try again later.");
             }
+            process.Dispose();
         }
 
         private void btnHelpForum_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -59,6 +60,11 @@ namespace FloraScreensaver.Tests
             Assert.False(TestSupport.Field<Label>(tile, "lblDisabled").Visible);
             Assert.Equal("64x48", TestSupport.Field<Label>(tile, "lblDimensions").Text);
             Assert.Equal(new[] { a, b }, form.mnuRecentFiles.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+
+            // A tile lets its picture go when it is disposed.
+            Image picture = TestSupport.Field<PictureBox>(tile, "pboPicture").Image;
+            tile.Dispose();
+            Assert.Throws<ArgumentException>(() => picture.Width);
         }
 
         [Fact]
@@ -76,6 +82,11 @@ namespace FloraScreensaver.Tests
             ToolStripItem recent = form.mnuRecentFolders.DropDownItems[0];
             TestSupport.Click("Yes", () => TestSupport.Call(form, "mFileHelper_SelectedRecentFolder", form, new ToolStripItemClickedEventArgs(recent)));
             Assert.Equal(new[] { "top.png", "inner.jpg" }, ListedNames());
+
+            // A recent folder that is gone is told.
+            Directory.Delete(top, true);
+            string error = TestSupport.Click("OK", () => TestSupport.Call(form, "mFileHelper_SelectedRecentFolder", form, new ToolStripItemClickedEventArgs(recent)));
+            Assert.Contains(Path.GetFileName(top), error);
         }
 
         [Fact]

@@ -72,6 +72,75 @@ namespace FloraScreensaver.Tests
             Assert.Equal(2, next.SelectedImageK);
             Assert.NotNull(next.BackgroundImage);
             next.Dispose();
+
+            // With no included picture none is given, and the timer keeps the one shown.
+            slideshow.dtImages.Rows[0]["bEnabled"] = false;
+            slideshow.dtImages.Rows[2]["bEnabled"] = false;
+            Assert.Null(slideshow.GetNextImage());
+            Image shown = slideshow.BackgroundImage = new Bitmap(1, 1);
+            TestSupport.Call(slideshow, "tmrTransition_Tick", null, EventArgs.Empty);
+            Assert.Same(shown, slideshow.BackgroundImage);
+        }
+
+        private static Bitmap Paint(frmMain slideshow)
+        {
+            Bitmap frame = new Bitmap(slideshow.Width, slideshow.Height);
+            using (Graphics g = Graphics.FromImage(frame))
+            {
+                TestSupport.Call(slideshow, "OnPaintBackground", new PaintEventArgs(g, new Rectangle(Point.Empty, frame.Size)));
+            }
+            return frame;
+        }
+
+        [Fact]
+        public void SlideLeftBringsTheZoomedPictureInProportion()
+        {
+            Settings.Default.TransitionEffect = 4;
+            Settings.Default.BackgroundImageLayout = 4;
+            frmMain slideshow = new frmMain();
+            slideshow.Bounds = new Rectangle(0, 0, 200, 100);
+            // The incoming picture is four times the screen, its left quarter red.
+            Bitmap incoming = new Bitmap(800, 400);
+            using (Graphics g = Graphics.FromImage(incoming))
+            {
+                g.Clear(Color.Blue);
+                g.FillRectangle(Brushes.Red, 0, 0, 200, 400);
+            }
+            TestSupport.Set(slideshow, "imasor", new Bitmap(200, 100));
+            TestSupport.Set(slideshow, "im", incoming);
+            TestSupport.Set(slideshow, "slidePosition", 100);
+
+            Bitmap frame = Paint(slideshow);
+            Assert.True(Near(frame.GetPixel(125, 50), Color.Red));
+            Assert.True(Near(frame.GetPixel(175, 50), Color.Blue));
+        }
+
+        [Fact]
+        public void FadeSwapsPicturesWhileFramesArePainted()
+        {
+            Settings.Default.TransitionEffect = 2;
+            Settings.Default.ImageChangeIntervalSecs = 0;
+            Settings.Default.TransitionDuration = 0;
+            frmMain slideshow = WithPictures(true, true);
+            slideshow.ds.WriteXml(frmMain.ConfigPath, XmlWriteMode.WriteSchema);
+            slideshow = new frmMain();
+            TestSupport.Call(slideshow, "FrmMain_Shown", null, EventArgs.Empty);
+            try
+            {
+                DateTime end = DateTime.Now.AddSeconds(2);
+                while (DateTime.Now < end)
+                {
+                    Paint(slideshow).Dispose();
+                }
+            }
+            finally
+            {
+                // The worker ends on the missing picture at its next swap.
+                lock (TestSupport.Field<object>(slideshow, "imageLock"))
+                {
+                    TestSupport.Set(slideshow, "im", null);
+                }
+            }
         }
 
         [Fact]

@@ -86,6 +86,11 @@ namespace FloraScreensaver.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
+        internal static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
         /// <summary>
         /// Runs open; the first new window it shows is handed to answer, and its texts (with a
         /// message box's message) are returned.
