@@ -33,32 +33,32 @@ namespace AppShell {
 			}
 			return string.Empty;
 		}
-		private static ImageLayout2 bgL = ImageLayout2.Default;
-		private static TransitionKind tE = TransitionKind.Default;
-		public static ImageLayout2 Layout {
+		private static ImageLayoutMode bgL = ImageLayoutMode.Default;
+		private static TransitionEffect tE = TransitionEffect.Default;
+		public static ImageLayoutMode Layout {
 			get { 
 				// Default doubles as the not-yet-loaded marker. Unknown stored numbers fall back
 				// to Tile.
-				if (bgL == ImageLayout2.Default) {
+				if (bgL == ImageLayoutMode.Default) {
 					int setting = FloraScreensaver.Properties.Settings.Default.BackgroundImageLayout;
 					switch (setting) {
 						case 1:
-							bgL = ImageLayout2.Tile;
+							bgL = ImageLayoutMode.Tile;
 							break;
 						case 2:
-							bgL = ImageLayout2.Center;
+							bgL = ImageLayoutMode.Center;
 							break;
 						case 3:
-							bgL = ImageLayout2.Stretch;
+							bgL = ImageLayoutMode.Stretch;
 							break;
 						case 4:
-							bgL = ImageLayout2.Zoom;
+							bgL = ImageLayoutMode.Zoom;
 							break;
 						case 5:
-							bgL = ImageLayout2.None;
+							bgL = ImageLayoutMode.None;
 							break;
 						default:
-							bgL = ImageLayout2.Tile;
+							bgL = ImageLayoutMode.Tile;
 							break;
 					}
 				}
@@ -68,34 +68,34 @@ namespace AppShell {
 			// reordering the enum changes the meaning of saved settings.
 			set { FloraScreensaver.Properties.Settings.Default.BackgroundImageLayout = (int)value;  bgL = value; }
 		}
-		public static TransitionKind Transition {
+		public static TransitionEffect Transition {
 			get {
-				if (tE == TransitionKind.Default) {
+				if (tE == TransitionEffect.Default) {
 					int setting = FloraScreensaver.Properties.Settings.Default.TransitionEffect;
 					switch (setting) {
 						case 1:
-							tE = TransitionKind.None;
+							tE = TransitionEffect.None;
 							break;
 						case 2:
-							tE = TransitionKind.Fade;
+							tE = TransitionEffect.Fade;
 							break;
 						case 3:
-							tE = TransitionKind.SlideUp;
+							tE = TransitionEffect.SlideUp;
 							break;
 						case 4:
-							tE = TransitionKind.SlideLeft;
+							tE = TransitionEffect.SlideLeft;
 							break;
 						case 5:
-							tE = TransitionKind.Random;
+							tE = TransitionEffect.Random;
 							break;
 						case 6:
-							tE = TransitionKind.SlideRight;
+							tE = TransitionEffect.SlideRight;
 							break;
 						case 7:
-							tE = TransitionKind.SlideDown;
+							tE = TransitionEffect.SlideDown;
 							break;
 						default:
-							tE = TransitionKind.None;
+							tE = TransitionEffect.None;
 							break;
 					}
 				}
@@ -132,10 +132,10 @@ namespace AppShell {
 		public static void ResetCache() {
             rO = -1;
             iCIS = -1;
-            tE = TransitionKind.Default;
-            bgL = ImageLayout2.Default;
+            tE = TransitionEffect.Default;
+            bgL = ImageLayoutMode.Default;
         }
-		public enum ImageLayout2 {
+		public enum ImageLayoutMode {
 			Default,
 			Tile,
 			Center,
@@ -143,7 +143,7 @@ namespace AppShell {
 			Zoom,
 			None,
 		}
-		public enum TransitionKind {
+		public enum TransitionEffect {
 			Default,
 			None,
 			Fade,

@@ -10,8 +10,8 @@ using Microsoft.Win32;
 using System.Threading;
 using System.ComponentModel;
 using AppShell;
-using TransitionEffect = AppShell.SlideshowSettings.TransitionKind;
-using ImageLayoutMode = AppShell.SlideshowSettings.ImageLayout2;
+using TransitionEffect = AppShell.SlideshowSettings.TransitionEffect;
+using ImageLayoutMode = AppShell.SlideshowSettings.ImageLayoutMode;
 
 namespace FloraScreensaver
 {

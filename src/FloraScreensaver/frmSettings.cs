@@ -258,8 +258,8 @@ namespace FloraScreensaver
             SlideshowSettings.ImageChangeInterval = (int)numChangeInterval.Value;
             // Inverse of the -1 mapping in frmSettings_Load, so the combo item order must match
             // the enum order.
-            SlideshowSettings.Layout = (SlideshowSettings.ImageLayout2)(cboLayout.SelectedIndex + 1);
-            SlideshowSettings.Transition = (SlideshowSettings.TransitionKind)(cboTransition.SelectedIndex + 1);
+            SlideshowSettings.Layout = (SlideshowSettings.ImageLayoutMode)(cboLayout.SelectedIndex + 1);
+            SlideshowSettings.Transition = (SlideshowSettings.TransitionEffect)(cboTransition.SelectedIndex + 1);
 
             Properties.Settings.Default.SameImageForAllMonitors = chkCopyImageSameAllMonitors.Checked;
             Properties.Settings.Default.Position = cboLocation.SelectedIndex;

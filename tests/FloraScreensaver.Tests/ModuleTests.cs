@@ -37,16 +37,16 @@ namespace FloraScreensaver.Tests
             Settings.Default.BackgroundImageLayout = 5;
             Settings.Default.TransitionEffect = 7;
             SlideshowSettings.ResetCache();
-            Assert.Equal(SlideshowSettings.ImageLayout2.None, SlideshowSettings.Layout);
-            Assert.Equal(SlideshowSettings.TransitionKind.SlideDown, SlideshowSettings.Transition);
+            Assert.Equal(SlideshowSettings.ImageLayoutMode.None, SlideshowSettings.Layout);
+            Assert.Equal(SlideshowSettings.TransitionEffect.SlideDown, SlideshowSettings.Transition);
 
             Settings.Default.BackgroundImageLayout = 9;
             Settings.Default.TransitionEffect = 9;
             SlideshowSettings.ResetCache();
-            Assert.Equal(SlideshowSettings.ImageLayout2.Tile, SlideshowSettings.Layout);
-            Assert.Equal(SlideshowSettings.TransitionKind.None, SlideshowSettings.Transition);
+            Assert.Equal(SlideshowSettings.ImageLayoutMode.Tile, SlideshowSettings.Layout);
+            Assert.Equal(SlideshowSettings.TransitionEffect.None, SlideshowSettings.Transition);
 
-            SlideshowSettings.Transition = SlideshowSettings.TransitionKind.Fade;
+            SlideshowSettings.Transition = SlideshowSettings.TransitionEffect.Fade;
             Assert.Equal(2, Settings.Default.TransitionEffect);
         }
     }

@@ -178,8 +178,8 @@ namespace FloraScreensaver.Tests
             TestSupport.Field<CheckBox>(form, "chkDE").Checked = false;
             TestSupport.Call(form, "btnOK_Click", null, EventArgs.Empty);
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal(AppShell.SlideshowSettings.TransitionKind.SlideLeft, AppShell.SlideshowSettings.Transition);
-            Assert.Equal(AppShell.SlideshowSettings.ImageLayout2.None, AppShell.SlideshowSettings.Layout);
+            Assert.Equal(AppShell.SlideshowSettings.TransitionEffect.SlideLeft, AppShell.SlideshowSettings.Transition);
+            Assert.Equal(AppShell.SlideshowSettings.ImageLayoutMode.None, AppShell.SlideshowSettings.Layout);
             Assert.False(Settings.Default.DescGerman);
 
             frmMain slideshow = new frmMain();
