@@ -65,7 +65,7 @@ namespace FloraScreensaver
         /// </summary>
         private int randomTransition;
         private int stepDelay;
-        private bool mouseDown;
+        private bool previewMode;
 
         public DataTable dtImages = new DataTable("Images");
         public DataTable dtCaptions = new DataTable("Captions");
@@ -156,7 +156,7 @@ namespace FloraScreensaver
             this.Size = ParentRect.Size;
             this.Location = new Point(0, 0);
             // Marks this form as the preview, which turns off exit-on-input and the startup pause.
-            mouseDown = true;
+            previewMode = true;
         }
         /// <summary>
         /// Load the image list and start the slideshow
@@ -166,7 +166,7 @@ namespace FloraScreensaver
         private void FrmMain_Shown(object sender, EventArgs e)
         {
             // Give collections time to load on slower machines
-            if (!mouseDown)
+            if (!previewMode)
             {
                 this.Refresh();
                 System.Threading.Thread.Sleep(1000);
@@ -219,7 +219,7 @@ namespace FloraScreensaver
                             }
                         }
 
-                        // Only the index of the last shown row is restored. GetNextImageFilepath
+                        // Only the index of the last shown row is restored. GetNextImageIndex
                         // advances before it reads, so the show resumes with the row after it.
                         if (FoundImageK >= 0)
                         {
@@ -236,7 +236,7 @@ namespace FloraScreensaver
                 // ImageChangeInterval seconds, replacing the designer's 5000 ms.
                 timer1.Interval = (SlideshowSettings.ImageChangeInterval * 1000);
                 ImageWithCaption i = GetNextImage();
-                ShowDateTaken(i);
+                DrawCaption(i);
                 // After repeated load failures the timer tries again.
                 if (i != null)
                     this.BackgroundImage = i.Image;
@@ -248,7 +248,7 @@ namespace FloraScreensaver
                 // mt = 10, each step waits 2000 / 10 = 200 ms.
                 stepDelay = (int)((decimal)(Properties.Settings.Default.TransitionDuration * 1000) / (decimal)mt);
                 ImageWithCaption i = GetNextImage();
-                ShowDateTaken(i);
+                DrawCaption(i);
                 // After repeated load failures there is nothing to show.
                 if (i == null)
                     return;
@@ -256,7 +256,7 @@ namespace FloraScreensaver
                 // transition starts right away, so the first picture only stays up while it runs.
                 imasor = i.Image;
                 ImageWithCaption f = GetNextImage();
-                ShowDateTaken(f);
+                DrawCaption(f);
                 
                 im = f != null ? f.Image : (Image)imasor.Clone();
                 
@@ -370,7 +370,7 @@ namespace FloraScreensaver
                             Application.DoEvents();
                         }
                         ImageWithCaption i2 = GetNextImage();
-                        ShowDateTaken(i2);
+                        DrawCaption(i2);
                         lock (imageLock)
                         {
                             im.Dispose();
@@ -476,7 +476,7 @@ namespace FloraScreensaver
                             Application.DoEvents();
                         }
                         ImageWithCaption i2 = GetNextImage();
-                        ShowDateTaken(i2);
+                        DrawCaption(i2);
                         lock (imageLock)
                         {
                             im.Dispose();
@@ -503,7 +503,7 @@ namespace FloraScreensaver
         private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
             // Any key exits, except in the preview window.
-            if (!mouseDown)
+            if (!previewMode)
             {
                 Application.Exit();
             }
@@ -517,7 +517,7 @@ namespace FloraScreensaver
         private void frmMain_Click(object sender, EventArgs e)
         {
             // A click exits, except in the preview window.
-            if (!mouseDown)
+            if (!previewMode)
             {
                 Application.Exit();
             }
@@ -530,7 +530,7 @@ namespace FloraScreensaver
         /// <param name="e"></param>
         private void frmMain_MouseMove(object sender, MouseEventArgs e)
         {
-            if (!mouseDown)
+            if (!previewMode)
             {
                 // The first move event only records a baseline, because mouseLoc starts at
                 // int.MaxValue. The screensaver closes only once the pointer moves more than 20 px
@@ -547,7 +547,7 @@ namespace FloraScreensaver
         /// Get next image filepath
         /// </summary>
         /// <returns></returns>
-        public int GetNextImageFilepath()
+        public int GetNextImageIndex()
         {
             // Every new pick resets the slide, so a fresh picture never starts part-way uncovered.
             slidePosition = 0;
@@ -603,7 +603,7 @@ namespace FloraScreensaver
             else if (dtImages.Select("bEnabled = 'true'").Length == 0)
                 throw new InvalidOperationException("No image is included.");
             else
-                return GetNextImageFilepath();
+                return GetNextImageIndex();
         }
 
         #region Methods
@@ -615,7 +615,7 @@ namespace FloraScreensaver
         public ImageWithCaption GetNextImage()
         {
             // Any failure, such as a missing file or an unreadable image, moves on to another
-            // pick. After five failures null is returned, and ShowDateTaken ignores null.
+            // pick. After five failures null is returned, and DrawCaption ignores null.
             int i = 0;
             while (i < 5)
             {
@@ -648,7 +648,7 @@ namespace FloraScreensaver
                                 }
                             }
 
-                            int j = GetNextImageFilepath();
+                            GetNextImageIndex();
 
                             // {machine} in stored paths is replaced with the theme's image
                             // folder at load time.
@@ -688,7 +688,7 @@ namespace FloraScreensaver
                     else
                     {
                         #region single image
-                        int j = GetNextImageFilepath();
+                        GetNextImageIndex();
                         filepath = dtImages.Rows[SelectedImageK]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, ImageFolder);
                         #endregion
                     }
@@ -703,15 +703,15 @@ namespace FloraScreensaver
                     }
                     DataRow dr = null;
                     string CaptionToShow = "";
-                    // datetaken holds the image row's ID, which is the key into the caption table.
-                    string datetaken = dtImages.Rows[SelectedImageK]["ID"].ToString();
+                    // The image row's ID is the key into the caption table.
+                    string imageId = dtImages.Rows[SelectedImageK]["ID"].ToString();
 
                     // Search the caption table for id values
                     for (int j = 0; j < dtCaptions.Rows.Count; j++)
                     {
                         // The loop does not stop at the first match, so the last caption row with
                         // this ID is used.
-                        if (dtCaptions.Rows[j]["Guid"].ToString() == datetaken)
+                        if (dtCaptions.Rows[j]["Guid"].ToString() == imageId)
                         {
                             dr = dtCaptions.Rows[j];
                             CaptionToShow = dr["Caption"].ToString();
@@ -735,7 +735,7 @@ namespace FloraScreensaver
         private void tmrTransition_Tick(object sender, EventArgs e)
         {
             ImageWithCaption i = GetNextImage();
-            ShowDateTaken(i);
+            DrawCaption(i);
 
             // Show the picture as the form background. After repeated load failures the shown
             // one stays.
@@ -1126,7 +1126,7 @@ namespace FloraScreensaver
         /// Draw the caption onto the image
         /// </summary>
         /// <param name="i"></param>
-        private void ShowDateTaken(ImageWithCaption i)
+        private void DrawCaption(ImageWithCaption i)
         {
             // null is returned by GetNextImage after repeated load failures, and in that case no
             // caption is drawn.
@@ -1136,7 +1136,7 @@ namespace FloraScreensaver
                 // settings. Otherwise the style stored in the caption row is used.
                 if (i.dr == null || bool.Parse(i.dr["PreviewMode"].ToString()))
                 {
-                    ShowDateTaken1(i);
+                    ShowDefaultStyleCaption(i);
                 }
                 else
                 {
@@ -1150,7 +1150,7 @@ namespace FloraScreensaver
         /// Draw the caption using the style from the settings
         /// </summary>
         /// <param name="i"></param>
-        private void ShowDateTaken1(ImageWithCaption i)
+        private void ShowDefaultStyleCaption(ImageWithCaption i)
         {
             Image img = i.Image;
             string CaptionToShow = i.Caption;
@@ -1570,9 +1570,9 @@ namespace FloraScreensaver
                                 else if (TextAlignment == 1)
                                 {
                                     sf.Alignment = StringAlignment.Center;
-                                    // Same correction as in ShowDateTaken1. Center alignment
-                                    // centres on the point, so half the width is added to keep the
-                                    // computed box position.
+                                    // Same correction as in ShowDefaultStyleCaption. Center
+                                    // alignment centres on the point, so half the width is added to
+                                    // keep the computed box position.
                                     draw_position_x += (int)(textsize.Width / 2);
                                 }
                                 else if (TextAlignment == 2)

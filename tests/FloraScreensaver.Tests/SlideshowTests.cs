@@ -60,9 +60,9 @@ namespace FloraScreensaver.Tests
         public void SequentialOrderSkipsDisabledWrapsAndResumesAfterTheLastShown()
         {
             frmMain slideshow = WithPictures(true, false, true);
-            Assert.Equal(0, slideshow.GetNextImageFilepath());
-            Assert.Equal(2, slideshow.GetNextImageFilepath());
-            Assert.Equal(0, slideshow.GetNextImageFilepath());
+            Assert.Equal(0, slideshow.GetNextImageIndex());
+            Assert.Equal(2, slideshow.GetNextImageIndex());
+            Assert.Equal(0, slideshow.GetNextImageIndex());
             Assert.Equal("0", Settings.Default.LastImageGuid);
 
             slideshow.ds.WriteXml(frmMain.ConfigPath, XmlWriteMode.WriteSchema);
@@ -187,7 +187,7 @@ namespace FloraScreensaver.Tests
         private static int BoxHeight(frmMain slideshow, Color box)
         {
             ImageWithCaption shown = slideshow.GetNextImage();
-            TestSupport.Call(slideshow, "ShowDateTaken", shown);
+            TestSupport.Call(slideshow, "DrawCaption", shown);
             Bitmap bitmap = (Bitmap)shown.Image;
             int height = 0;
             while (height < bitmap.Height && Near(bitmap.GetPixel(1, height), box))
