@@ -21,12 +21,12 @@ namespace FloraScreensaver
         /// -1 means no row has been chosen yet, so the first sequential pick is row 0.
         /// </summary>
         public int SelectedImageK = -1;
-        private int ks = 15;
+        private int fadeStep = 15;
         /// <summary>
-        /// Fade direction. While true, k counts up; while false, k counts down, and the two opacity
-        /// formulas in the fade paint swap to match.
+        /// Fade direction. While true, fadePercent counts up; while false, fadePercent counts down,
+        /// and the two opacity formulas in the fade paint swap to match.
         /// </summary>
-        private bool dc = true;
+        private bool fadeCountsUp = true;
         /// <summary>
         /// Pixels of the incoming image uncovered so far. It is held between 0 and the form's
         /// height or width while painting.
@@ -34,9 +34,9 @@ namespace FloraScreensaver
         private int slidePosition = -1;
         private int slideStep = -1;
         /// <summary>
-        /// Steps per transition. ks, slideStep and stepDelay are all derived from it.
+        /// Steps per transition. fadeStep, slideStep and stepDelay are all derived from it.
         /// </summary>
-        private int mt = 10;
+        private int transitionSteps = 10;
 
         private BackgroundWorker slideshow = new BackgroundWorker();
 
@@ -44,9 +44,9 @@ namespace FloraScreensaver
         /// <summary>
         /// Fade progress in percent
         /// </summary>
-        private int k;
-        private Image im;
-        private Image imasor;
+        private int fadePercent;
+        private Image nextImage;
+        private Image shownImage;
         private int wb;
         private int hb;
         /// <summary>
@@ -208,7 +208,6 @@ namespace FloraScreensaver
                     if (Properties.Settings.Default.LastImageGuid != string.Empty)
                     {
                         int FoundImageK = -1;
-                        // This loop's k is a local variable and leaves the fade field k untouched.
                         for (int k = 0; k < dtImages.Rows.Count; k++)
                         {
                             if (dtImages.Rows[k]["ID"].ToString() == Properties.Settings.Default.LastImageGuid)
@@ -244,21 +243,22 @@ namespace FloraScreensaver
             }
             else if (SlideshowSettings.Transition == TransitionEffect.Fade || SlideshowSettings.Transition == TransitionEffect.SlideUp || SlideshowSettings.Transition == TransitionEffect.SlideLeft || SlideshowSettings.Transition == TransitionEffect.Random || SlideshowSettings.Transition == TransitionEffect.SlideRight || SlideshowSettings.Transition == TransitionEffect.SlideDown)
             {
-                // The duration is split into mt steps. Example: with a TransitionDuration of 2 and
-                // mt = 10, each step waits 2000 / 10 = 200 ms.
-                stepDelay = (int)((decimal)(Properties.Settings.Default.TransitionDuration * 1000) / (decimal)mt);
+                // The duration is split into transitionSteps steps. Example: with a
+                // TransitionDuration of 2 and transitionSteps = 10, each step waits
+                // 2000 / 10 = 200 ms.
+                stepDelay = (int)((decimal)(Properties.Settings.Default.TransitionDuration * 1000) / transitionSteps);
                 ImageWithCaption i = GetNextImage();
                 DrawCaption(i);
                 // After repeated load failures there is nothing to show.
                 if (i == null)
                     return;
-                // imasor is the picture on screen and im is the one coming in. The first
+                // shownImage is the picture on screen and nextImage is the one coming in. The first
                 // transition starts right away, so the first picture only stays up while it runs.
-                imasor = i.Image;
+                shownImage = i.Image;
                 ImageWithCaption f = GetNextImage();
                 DrawCaption(f);
                 
-                im = f != null ? f.Image : (Image)imasor.Clone();
+                nextImage = f != null ? f.Image : (Image)shownImage.Clone();
                 
                 slidePosition = 0;
                 // The worker is attached only in the transition modes. Without a transition,
@@ -292,21 +292,21 @@ namespace FloraScreensaver
 
                 if (IsTransition(TransitionEffect.Fade, 4))
                 {
-                    // With mt = 10 each step moves k by 10, so a fade paints 10 frames, at k = 10
-                    // … 100 or 90 … 0.
-                    ks = (int)(100m / (decimal)mt);
-                    if (dc)
+                    // With transitionSteps = 10 each step moves fadePercent by 10, so a fade paints
+                    // 10 frames, at fadePercent = 10 … 100 or 90 … 0.
+                    fadeStep = (int)(100m / transitionSteps);
+                    if (fadeCountsUp)
                     {
-                        k += ks;
+                        fadePercent += fadeStep;
                     }
                     else
                     {
-                        k -= ks;
+                        fadePercent -= fadeStep;
                     }
 
                     // Values still inside 0–100 are painted as one more fade frame. Leaving the
                     // range means the fade is finished.
-                    if ((dc && k <= 100) || (!dc && k >= 0))
+                    if ((fadeCountsUp && fadePercent <= 100) || (!fadeCountsUp && fadePercent >= 0))
                     {
                         while (painting)
                         {
@@ -320,17 +320,17 @@ namespace FloraScreensaver
                     }
                     else
                     {
-                        // The step after the last full one overshoots: k = 110 with dc true, or
-                        // -10 with dc false. k is clamped so the final frame is drawn fully
-                        // opaque. That frame then stays up for stepDelay plus ImageChangeInterval
-                        // before the images are swapped.
-                        if (dc && k > 100)
+                        // The step after the last full one overshoots: fadePercent = 110 with
+                        // fadeCountsUp true, or -10 with fadeCountsUp false. fadePercent is clamped
+                        // so the final frame is drawn fully opaque. That frame then stays up for
+                        // stepDelay plus ImageChangeInterval before the images are swapped.
+                        if (fadeCountsUp && fadePercent > 100)
                         {
-                            k = 100;
+                            fadePercent = 100;
                         }
-                        else if (!dc && k < 0)
+                        else if (!fadeCountsUp && fadePercent < 0)
                         {
-                            k = 0;
+                            fadePercent = 0;
                         }
 
                         while (painting)
@@ -351,18 +351,19 @@ namespace FloraScreensaver
                         // The faded-in image becomes the old one and the fade turns around
                         lock (imageLock)
                         {
-                            imasor.Dispose();
-                            // imasor gets its own copy because im is disposed a few lines below
-                            // and then replaced by the next picture.
-                            imasor = (Image)im.Clone();
+                            shownImage.Dispose();
+                            // shownImage gets its own copy because nextImage is disposed a few
+                            // lines below and then replaced by the next picture.
+                            shownImage = (Image)nextImage.Clone();
                         }
-                        // The fade does not restart from zero after a swap; dc flips instead. With
-                        // k held at 100 and dc now false, the next paint gives the cloned image
-                        // (now imasor) opacity k/100 = 1 and the new im opacity 1 - k/100 = 0.
-                        // That frame matches the one just shown, and k then counts down to 0 while
-                        // im fades in.
-                        dc = !dc;
-                        // The worker waits here until no paint is in progress. im is disposed
+                        // The fade does not restart from zero after a swap; fadeCountsUp flips
+                        // instead. With fadePercent held at 100 and fadeCountsUp now false, the
+                        // next paint gives the cloned image (now shownImage) opacity
+                        // fadePercent/100 = 1 and the new nextImage opacity 1 - fadePercent/100 = 0.
+                        // That frame matches the one just shown, and fadePercent then counts down to
+                        // 0 while nextImage fades in.
+                        fadeCountsUp = !fadeCountsUp;
+                        // The worker waits here until no paint is in progress. nextImage is disposed
                         // under the paint's lock once the next picture is ready, so it is never
                         // drawn disposed; after repeated load failures the last one comes again.
                         while (painting)
@@ -373,8 +374,8 @@ namespace FloraScreensaver
                         DrawCaption(i2);
                         lock (imageLock)
                         {
-                            im.Dispose();
-                            im = i2 != null ? i2.Image : (Image)imasor.Clone();
+                            nextImage.Dispose();
+                            nextImage = i2 != null ? i2.Image : (Image)shownImage.Clone();
                         }
                         // r.Next(5) gives 0–4. IsTransition maps 0 to SlideLeft, 1 to SlideRight,
                         // 2 to SlideDown, 3 to SlideUp and 4 to Fade. A new choice is made only at
@@ -396,13 +397,13 @@ namespace FloraScreensaver
 
                     if (vertical)
                     {
-                        // Slides also take mt steps. Example: a 1080-high form moves 108 px per
-                        // step, and a 1920-wide form moves 192 px.
-                        slideStep = (int)((decimal)this.Bounds.Height / (decimal)mt);
+                        // Slides also take transitionSteps steps. Example: a 1080-high form moves
+                        // 108 px per step, and a 1920-wide form moves 192 px.
+                        slideStep = (int)((decimal)this.Bounds.Height / transitionSteps);
                     }
                     else if (horizontal)
                     {
-                        slideStep = (int)((decimal)this.Bounds.Width / (decimal)mt);
+                        slideStep = (int)((decimal)this.Bounds.Width / transitionSteps);
                     }
                     slidePosition += slideStep;
 
@@ -464,9 +465,9 @@ namespace FloraScreensaver
                         System.Threading.Thread.Sleep(SlideshowSettings.ImageChangeInterval * 1000);
                         lock (imageLock)
                         {
-                            imasor.Dispose();
+                            shownImage.Dispose();
 
-                            imasor = (Image)im.Clone();
+                            shownImage = (Image)nextImage.Clone();
                         }
                         // slidePosition restarts at 0 so the next slide grows in from the edge
                         // again.
@@ -479,8 +480,8 @@ namespace FloraScreensaver
                         DrawCaption(i2);
                         lock (imageLock)
                         {
-                            im.Dispose();
-                            im = i2 != null ? i2.Image : (Image)imasor.Clone();
+                            nextImage.Dispose();
+                            nextImage = i2 != null ? i2.Image : (Image)shownImage.Clone();
                         }
 
                         randomTransition = r.Next(5);
@@ -763,7 +764,7 @@ namespace FloraScreensaver
             }
             else
             {
-                if (imasor == null || im == null)
+                if (shownImage == null || nextImage == null)
                     return;
 
                 int Width = this.Bounds.Width;
@@ -773,12 +774,12 @@ namespace FloraScreensaver
                 wb = this.Bounds.Width;
                 hb = this.Bounds.Height;
 
-                decimal wslide = Convert.ToDecimal(imasor.Width);
-                decimal hslide = Convert.ToDecimal(imasor.Height);
+                decimal wslide = Convert.ToDecimal(shownImage.Width);
+                decimal hslide = Convert.ToDecimal(shownImage.Height);
                 decimal newheight = Convert.ToDecimal(this.Bounds.Height);
 
-                decimal wb1 = Convert.ToDecimal(im.Width);
-                decimal hb1 = Convert.ToDecimal(im.Height);
+                decimal wb1 = Convert.ToDecimal(nextImage.Width);
+                decimal hb1 = Convert.ToDecimal(nextImage.Height);
                 decimal newheight1 = Convert.ToDecimal(this.Bounds.Height);
 
                 // Size and offset of both images when zoomed to the form's height
@@ -793,14 +794,14 @@ namespace FloraScreensaver
                 int xbezel1 = this.Bounds.Width / 2 - nww1 / 2;
 
                 // Offsets of both images when centered at their own size
-                decimal xbezel = Convert.ToDecimal(this.Bounds.Width / 2 - imasor.Width / 2);
+                decimal xbezel = Convert.ToDecimal(this.Bounds.Width / 2 - shownImage.Width / 2);
                 int x1 = (int)xbezel;
-                decimal ybezel = Convert.ToDecimal(this.Bounds.Height / 2 - imasor.Height / 2);
+                decimal ybezel = Convert.ToDecimal(this.Bounds.Height / 2 - shownImage.Height / 2);
                 int y1 = (int)ybezel;
 
-                decimal xbezel1a = Convert.ToDecimal(this.Bounds.Width / 2 - im.Width / 2);
+                decimal xbezel1a = Convert.ToDecimal(this.Bounds.Width / 2 - nextImage.Width / 2);
                 int x2 = (int)xbezel1a;
-                decimal ybezel1 = Convert.ToDecimal(this.Bounds.Height / 2 - im.Height / 2);
+                decimal ybezel1 = Convert.ToDecimal(this.Bounds.Height / 2 - nextImage.Height / 2);
                 int y2 = (int)ybezel1;
 
                 bool slideUp = IsTransition(TransitionEffect.SlideUp, 3);
@@ -845,26 +846,26 @@ namespace FloraScreensaver
                         wbsng.FillRectangle(Brushes.Black, 0, 0, wallpaperbmpsingle.Width, wallpaperbmpsingle.Height);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            wbsng.DrawImage(imasor, new Rectangle(0, 0, Width, Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(0, 0, Width, Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            wbsng.DrawImage(imasor, new Rectangle(0, 0, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(0, 0, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            wbsng.DrawImage(imasor, new Rectangle(x1, y1, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(x1, y1, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else
-                            wbsng.DrawImage(imasor, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            wbsng.DrawImage(im, new Rectangle(0, this.Bounds.Height - slidePosition, wb, slidePosition), 0, 0,
-                                im.Width, tw1, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(0, this.Bounds.Height - slidePosition, wb, slidePosition), 0, 0,
+                                nextImage.Width, tw1, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            wbsng.DrawImage(im, new Rectangle(0, this.Bounds.Height - slidePosition, im.Width, slidePosition), 0, 0,
-                                im.Width, slidePosition, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(0, this.Bounds.Height - slidePosition, nextImage.Width, slidePosition), 0, 0,
+                                nextImage.Width, slidePosition, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            wbsng.DrawImage(im, new Rectangle(x2, Math.Max(y2, this.Bounds.Height - slidePosition), im.Width, slidePosition), 0, 0,
-                                im.Width, slidePosition, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(x2, Math.Max(y2, this.Bounds.Height - slidePosition), nextImage.Width, slidePosition), 0, 0,
+                                nextImage.Width, slidePosition, GraphicsUnit.Pixel);
                         else
-                            wbsng.DrawImage(im, new Rectangle(xbezel1, this.Bounds.Height - slidePosition, nww1, slidePosition), 0, 0,
-                                im.Width, tw1, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(xbezel1, this.Bounds.Height - slidePosition, nww1, slidePosition), 0, 0,
+                                nextImage.Width, tw1, GraphicsUnit.Pixel);
 
                         e.Graphics.DrawImage(wallpaperbmpsingle, 0, 0);
                     }
@@ -890,27 +891,27 @@ namespace FloraScreensaver
                         wbsng.FillRectangle(Brushes.Black, 0, 0, wallpaperbmpsingle.Width, wallpaperbmpsingle.Height);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            wbsng.DrawImage(imasor, new Rectangle(0, 0, Width, Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(0, 0, Width, Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            wbsng.DrawImage(imasor, new Rectangle(0, this.Bounds.Height - imasor.Height, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(0, this.Bounds.Height - shownImage.Height, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            wbsng.DrawImage(imasor, new Rectangle(x1, y1, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(x1, y1, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else
-                            wbsng.DrawImage(imasor, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(shownImage, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            wbsng.DrawImage(im, new Rectangle(0, 0, wb, slidePosition), 0, im.Height - th, im.Width, th, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(0, 0, wb, slidePosition), 0, nextImage.Height - th, nextImage.Width, th, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            wbsng.DrawImage(im, new Rectangle(0, 0, im.Width, slidePosition), 0, im.Height - slidePosition, im.Width, slidePosition, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(0, 0, nextImage.Width, slidePosition), 0, nextImage.Height - slidePosition, nextImage.Width, slidePosition, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
                         {
                             // visibleHeight stops the centred image at its resting height once it
                             // has fully come down.
                             int visibleHeight = Math.Min(this.Bounds.Height - y2, slidePosition);
-                            wbsng.DrawImage(im, new Rectangle(x2, 0, im.Width, visibleHeight), 0, im.Height - visibleHeight, im.Width, visibleHeight, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(x2, 0, nextImage.Width, visibleHeight), 0, nextImage.Height - visibleHeight, nextImage.Width, visibleHeight, GraphicsUnit.Pixel);
                         }
                         else
-                            wbsng.DrawImage(im, new Rectangle(xbezel1, 0, nww1, slidePosition), 0, im.Height - th, im.Width, th, GraphicsUnit.Pixel);
+                            wbsng.DrawImage(nextImage, new Rectangle(xbezel1, 0, nww1, slidePosition), 0, nextImage.Height - th, nextImage.Width, th, GraphicsUnit.Pixel);
 
                         e.Graphics.DrawImage(wallpaperbmpsingle, 0, 0);
                     }
@@ -930,34 +931,34 @@ namespace FloraScreensaver
                             Wallpaper.Width, Wallpaper.Height);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            grfx.DrawImage(imasor, new Rectangle(0, 0, Width, Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(0, 0, Width, Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            grfx.DrawImage(imasor, new Rectangle(0, 0, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(0, 0, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            grfx.DrawImage(imasor, new Rectangle(x1, y1, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(x1, y1, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else
-                            grfx.DrawImage(imasor, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            grfx.DrawImage(im, new Rectangle(this.Bounds.Width - slidePosition, 0, Width, Height), 0, 0, im.Width, im.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(nextImage, new Rectangle(this.Bounds.Width - slidePosition, 0, Width, Height), 0, 0, nextImage.Width, nextImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            grfx.DrawImage(im, new Rectangle(this.Bounds.Width - slidePosition, 0, Math.Min(slidePosition, im.Width),
-                                im.Height), 0, 0, Math.Min(slidePosition, im.Width), im.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(nextImage, new Rectangle(this.Bounds.Width - slidePosition, 0, Math.Min(slidePosition, nextImage.Width),
+                                nextImage.Height), 0, 0, Math.Min(slidePosition, nextImage.Width), nextImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
                         {
                             // Math.Max stops the image at its resting x, so it does not slide past
                             // its final place.
                             int xs = Math.Max(x2, this.Bounds.Width - slidePosition);
-                            grfx.DrawImage(im, new Rectangle(xs, y2, slidePosition,
-                                im.Height), 0, 0, slidePosition, im.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(nextImage, new Rectangle(xs, y2, slidePosition,
+                                nextImage.Height), 0, 0, slidePosition, nextImage.Height, GraphicsUnit.Pixel);
                         }
                         else
                         {
                             int xs = Math.Max(xbezel1, this.Bounds.Width - slidePosition);
                             // Screen pixels are converted to source columns with the zoom ratio,
                             // as in the slide right.
-                            grfx.DrawImage(im, new Rectangle(xs, 0, slidePosition,
-                                this.Bounds.Height), 0, 0, (int)(slidePosition * wb1 / newwidth3), im.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(nextImage, new Rectangle(xs, 0, slidePosition,
+                                this.Bounds.Height), 0, 0, (int)(slidePosition * wb1 / newwidth3), nextImage.Height, GraphicsUnit.Pixel);
                         }
 
                         e.Graphics.DrawImage(Wallpaper, 0, 0);
@@ -972,7 +973,7 @@ namespace FloraScreensaver
                     painting = true;
                     // The new image comes in from the left
                     decimal leftSpace = slidePosition;
-                    decimal rightSpace = (decimal)(this.Bounds.Width - slidePosition);
+                    decimal rightSpace = this.Bounds.Width - slidePosition;
                     // Screen pixels are converted to source pixels with the zoom ratio. Example:
                     // at slidePosition 720 with a 4000-wide image drawn 1440 wide, 720 × 4000 /
                     // 1440 = 2000 source columns.
@@ -986,37 +987,37 @@ namespace FloraScreensaver
                             Wallpaper.Width, Wallpaper.Height);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            grfx.DrawImage(imasor, new Rectangle(0, 0, Width, Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(0, 0, Width, Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            grfx.DrawImage(imasor, new Rectangle(this.Bounds.Width - imasor.Width, 0, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(this.Bounds.Width - shownImage.Width, 0, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            grfx.DrawImage(imasor, new Rectangle(x1, y1, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(x1, y1, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
                         else
-                            grfx.DrawImage(imasor, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(shownImage, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            grfx.DrawImage(im, new Rectangle(slidePosition - Width, 0, Width, Height), 0, 0, im.Width, im.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(nextImage, new Rectangle(slidePosition - Width, 0, Width, Height), 0, 0, nextImage.Width, nextImage.Height, GraphicsUnit.Pixel);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
                         {
-                            int xs = Math.Min(this.Bounds.Width - im.Width, Math.Max(0, slidePosition - im.Width));
+                            int xs = Math.Min(this.Bounds.Width - nextImage.Width, Math.Max(0, slidePosition - nextImage.Width));
                             // At most the image's width is drawn, taken from its right side, so
                             // the right edge enters first.
-                            int shown = Math.Min(im.Width, slidePosition);
-                            grfx.DrawImage(im, new Rectangle(xs, 0, shown, im.Height), im.Width - shown, 0,
-                                shown, im.Height, GraphicsUnit.Pixel);
+                            int shown = Math.Min(nextImage.Width, slidePosition);
+                            grfx.DrawImage(nextImage, new Rectangle(xs, 0, shown, nextImage.Height), nextImage.Width - shown, 0,
+                                shown, nextImage.Height, GraphicsUnit.Pixel);
                         }
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
                         {
-                            int xs = Math.Min(x2, Math.Max(0, slidePosition - im.Width));
-                            int shown = Math.Min(im.Width, slidePosition);
-                            grfx.DrawImage(im, new Rectangle(xs, y2, shown, im.Height), im.Width - shown, 0,
-                                shown, im.Height, GraphicsUnit.Pixel);
+                            int xs = Math.Min(x2, Math.Max(0, slidePosition - nextImage.Width));
+                            int shown = Math.Min(nextImage.Width, slidePosition);
+                            grfx.DrawImage(nextImage, new Rectangle(xs, y2, shown, nextImage.Height), nextImage.Width - shown, 0,
+                                shown, nextImage.Height, GraphicsUnit.Pixel);
                         }
                         else
                         {
                             int xs = Math.Max(slidePosition - xbezel1 - nww1, 0);
-                            grfx.DrawImage(im, new Rectangle(xs, 0, slidePosition, this.Bounds.Height), intrightSpace, 0, intleftSpace,
-                                im.Height, GraphicsUnit.Pixel);
+                            grfx.DrawImage(nextImage, new Rectangle(xs, 0, slidePosition, this.Bounds.Height), intrightSpace, 0, intleftSpace,
+                                nextImage.Height, GraphicsUnit.Pixel);
                         }
 
                         e.Graphics.DrawImage(Wallpaper, 0, 0);
@@ -1028,7 +1029,7 @@ namespace FloraScreensaver
                 #region Fade
                 else if (IsTransition(TransitionEffect.Fade, 4))
                 {
-                    if (imasor == null || im == null)
+                    if (shownImage == null || nextImage == null)
                         return;
                     // A paint that arrives while a frame is being composed returns without
                     // drawing.
@@ -1044,73 +1045,69 @@ namespace FloraScreensaver
 
                         float opacity = 0f;
 
-                        if (dc)
+                        if (fadeCountsUp)
                         {
                             // Row 4 of the matrix scales alpha by opacity. The two opacities
                             // always add up to 1, so one image fades out as the other fades in.
-                            opacity = 1f - k / 100f;
+                            opacity = 1f - fadePercent / 100f;
                         }
                         else
                         {
-                            opacity = k / 100f;
+                            opacity = fadePercent / 100f;
                         }
                         // def Color Matrix
-                        float[][] tmp0 = {
+                        var colorMatrix = new System.Drawing.Imaging.ColorMatrix(new float[][] {
                             new float[] {  1.0f, 0, 0, 0, 0},
                             new float[] {0,  1.0f, 0, 0, 0},
                             new float[] {0,  0,  1.0f, 0, 0},
                             new float[] {0,  0,  0, opacity,0},
                             new float[] {0,  0,  0,  0, 1.00f}
-                        };
-
-                        var colorMatrix = new System.Drawing.Imaging.ColorMatrix(tmp0);
+                        });
                         var imageAttributes = new System.Drawing.Imaging.ImageAttributes();
                         imageAttributes.SetColorMatrix(colorMatrix, System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            grfx.DrawImage(imasor, new Rectangle(0, 0, Width, Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel, imageAttributes);
+                            grfx.DrawImage(shownImage, new Rectangle(0, 0, Width, Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel, imageAttributes);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            grfx.DrawImage(imasor, new Rectangle(0, 0, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel, imageAttributes);
+                            grfx.DrawImage(shownImage, new Rectangle(0, 0, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel, imageAttributes);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            grfx.DrawImage(imasor, new Rectangle(x1, y1, imasor.Width, imasor.Height), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel, imageAttributes);
+                            grfx.DrawImage(shownImage, new Rectangle(x1, y1, shownImage.Width, shownImage.Height), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel, imageAttributes);
                         else
-                            grfx.DrawImage(imasor, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, imasor.Width, imasor.Height, GraphicsUnit.Pixel, imageAttributes);
+                            grfx.DrawImage(shownImage, new Rectangle(xbezel2, 0, nww, nwh), 0, 0, shownImage.Width, shownImage.Height, GraphicsUnit.Pixel, imageAttributes);
 
                         imageAttributes.Dispose();
 
                         opacity = 0f;
 
-                        if (dc)
+                        if (fadeCountsUp)
                         {
-                            opacity = k / 100f;
+                            opacity = fadePercent / 100f;
                         }
                         else
                         {
-                            opacity = 1f - k / 100f;
+                            opacity = 1f - fadePercent / 100f;
                         }
                         // def Color Matrix
-                        float[][] tmp1 = {
+                        var colorMatrix1 = new System.Drawing.Imaging.ColorMatrix(new float[][] {
                             new float[] {  1.0f, 0, 0, 0, 0},
                             new float[] {0,  1.0f, 0, 0, 0},
                             new float[] {0,  0,  1.0f, 0, 0},
                             new float[] {0,  0,  0, opacity,0},
                             new float[] {0,  0,  0,  0, 1.00f}
-                        };
-
-                        var colorMatrix1 = new System.Drawing.Imaging.ColorMatrix(tmp1);
+                        });
 
                         var imageAttributes1 = new System.Drawing.Imaging.ImageAttributes();
 
                         imageAttributes1.SetColorMatrix(colorMatrix1, System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
                         if (SlideshowSettings.Layout == ImageLayoutMode.Stretch)
-                            grfx.DrawImage(im, new Rectangle(0, 0, wb, hb), 0, 0, im.Width, im.Height, GraphicsUnit.Pixel, imageAttributes1);
+                            grfx.DrawImage(nextImage, new Rectangle(0, 0, wb, hb), 0, 0, nextImage.Width, nextImage.Height, GraphicsUnit.Pixel, imageAttributes1);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.None)
-                            grfx.DrawImage(im, new Rectangle(0, 0, im.Width, im.Height), 0, 0, im.Width, im.Height, GraphicsUnit.Pixel, imageAttributes1);
+                            grfx.DrawImage(nextImage, new Rectangle(0, 0, nextImage.Width, nextImage.Height), 0, 0, nextImage.Width, nextImage.Height, GraphicsUnit.Pixel, imageAttributes1);
                         else if (SlideshowSettings.Layout == ImageLayoutMode.Center)
-                            grfx.DrawImage(im, new Rectangle(x2, y2, im.Width, im.Height), 0, 0, im.Width, im.Height, GraphicsUnit.Pixel, imageAttributes1);
+                            grfx.DrawImage(nextImage, new Rectangle(x2, y2, nextImage.Width, nextImage.Height), 0, 0, nextImage.Width, nextImage.Height, GraphicsUnit.Pixel, imageAttributes1);
                         else
-                            grfx.DrawImage(im, new Rectangle(xbezel1, 0, nww1, nwh1), 0, 0, im.Width, im.Height, GraphicsUnit.Pixel, imageAttributes1);
+                            grfx.DrawImage(nextImage, new Rectangle(xbezel1, 0, nww1, nwh1), 0, 0, nextImage.Width, nextImage.Height, GraphicsUnit.Pixel, imageAttributes1);
 
                         imageAttributes1.Dispose();
 
@@ -1167,26 +1164,26 @@ namespace FloraScreensaver
                 if (Module.ScreensaverTheme == "Themes" && (!Properties.Settings.Default.ShowDefaultCaption))
                 {
                     // Latin description
-                    string[] test = CaptionToShow.Split(new string[] { "\n" }, StringSplitOptions.None);
+                    string[] lines = CaptionToShow.Split(new string[] { "\n" }, StringSplitOptions.None);
 
-                    if (test.Length > 0)
+                    if (lines.Length > 0)
                     {
                         if (Properties.Settings.Default.DescLatin)
-                            fulldescription += test[0];
+                            fulldescription += lines[0];
                     }
 
                     // English description
-                    if (test.Length > 1)
+                    if (lines.Length > 1)
                     {
                         if (Properties.Settings.Default.DescEnglish)
-                            fulldescription += (fulldescription != string.Empty ? "\n" : "") + test[1];
+                            fulldescription += (fulldescription != string.Empty ? "\n" : "") + lines[1];
                     }
 
                     // German description
-                    if (test.Length > 2)
+                    if (lines.Length > 2)
                     {
                         if (Properties.Settings.Default.DescGerman)
-                            fulldescription += (fulldescription != string.Empty ? "\n" : "") + test[2];
+                            fulldescription += (fulldescription != string.Empty ? "\n" : "") + lines[2];
                     }
 
                     CaptionToShow = fulldescription;
@@ -1361,7 +1358,7 @@ namespace FloraScreensaver
             {
                 // Orientation values 1 to 8 are handled. Any other value leaves the pixels as they
                 // are, but the tag is still removed.
-                int orientation = (int)img.GetPropertyItem(274).Value[0];
+                int orientation = img.GetPropertyItem(274).Value[0];
                 switch (orientation)
                 {
                     case 1:
@@ -1444,25 +1441,25 @@ namespace FloraScreensaver
                     if (Module.ScreensaverTheme == "Themes" && (!Properties.Settings.Default.ShowDefaultCaption))
                     {
                         // Latin description
-                        string[] test = CaptionToShow.Split(new string[] { "\n" }, StringSplitOptions.None);
+                        string[] lines = CaptionToShow.Split(new string[] { "\n" }, StringSplitOptions.None);
 
-                        if (test.Length > 0 && Properties.Settings.Default.DescLatin)
+                        if (lines.Length > 0 && Properties.Settings.Default.DescLatin)
                         {
-                            fulldescription += test[0];
+                            fulldescription += lines[0];
                         }
 
                         // English description
-                        if (test.Length > 1)
+                        if (lines.Length > 1)
                         {
                             if (Properties.Settings.Default.DescEnglish)
-                                fulldescription += (fulldescription != string.Empty ? "\n" : "") + test[1];
+                                fulldescription += (fulldescription != string.Empty ? "\n" : "") + lines[1];
                         }
 
                         // German description
-                        if (test.Length > 2)
+                        if (lines.Length > 2)
                         {
                             if (Properties.Settings.Default.DescGerman)
-                                fulldescription += (fulldescription != string.Empty ? "\n" : "") + test[2];
+                                fulldescription += (fulldescription != string.Empty ? "\n" : "") + lines[2];
                         }
                         CaptionToShow = fulldescription;
                     }
@@ -1630,7 +1627,7 @@ namespace FloraScreensaver
                 // Create the settings folder
                 if (!Directory.Exists(Path.GetDirectoryName(dest)))
                 {
-                    DirectoryInfo di = System.IO.Directory.CreateDirectory(Path.GetDirectoryName(dest));
+                    System.IO.Directory.CreateDirectory(Path.GetDirectoryName(dest));
                 }
 
                 // Copy the default file from the install folder

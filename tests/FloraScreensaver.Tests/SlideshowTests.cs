@@ -106,8 +106,8 @@ namespace FloraScreensaver.Tests
                 g.Clear(Color.Blue);
                 g.FillRectangle(Brushes.Red, 0, 0, 200, 400);
             }
-            TestSupport.Set(slideshow, "imasor", new Bitmap(200, 100));
-            TestSupport.Set(slideshow, "im", incoming);
+            TestSupport.Set(slideshow, "shownImage", new Bitmap(200, 100));
+            TestSupport.Set(slideshow, "nextImage", incoming);
             TestSupport.Set(slideshow, "slidePosition", 100);
 
             Bitmap frame = Paint(slideshow);
@@ -138,7 +138,7 @@ namespace FloraScreensaver.Tests
                 // The worker ends on the missing picture at its next swap.
                 lock (TestSupport.Field<object>(slideshow, "imageLock"))
                 {
-                    TestSupport.Set(slideshow, "im", null);
+                    TestSupport.Set(slideshow, "nextImage", null);
                 }
             }
         }
