@@ -73,30 +73,28 @@ namespace FloraScreensaver
             cboFontName.Items.Clear();
             cboFontName.LoadFontFamilies();
 
-            Int32 intIndex = 0;
-       
             //Pages
-            intIndex = lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13561)));
-            intIndex = lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13598)));
-            intIndex = lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13639)));
-            intIndex = lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13654)));
+            lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13561)));
+            lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13598)));
+            lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13639)));
+            lstPages.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13654)));
             lstPages.SelectedIndex = 0;
            
             // Items must exist before SelectedIndex is assigned below, and their order fixes which
             // enum value each index stands for.
-            intIndex = cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13685)));
-            intIndex = cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13694)));
-            intIndex = cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13703)));
-            intIndex = cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13718)));
-            intIndex = cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13731)));
+            cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13685)));
+            cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13694)));
+            cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13703)));
+            cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13718)));
+            cboLayout.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13731)));
 
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13731)));
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13740)));
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13749)));
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13784)));
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13811)));
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13840)));
-            intIndex = cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13871)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13731)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13740)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13749)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13784)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13811)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13840)));
+            cboTransition.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(13871)));
 
             rdoRandomOrder.Checked = SlideshowSettings.RandomOrder;
             rdoSequentialOrder.Checked = !SlideshowSettings.RandomOrder;
@@ -115,16 +113,15 @@ namespace FloraScreensaver
             cboTransition.SelectedIndex = (int)SlideshowSettings.Transition - 1;
 
 
-            Int32 idx = 0;
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(8965)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(8982)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9003)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9022)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9047)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9072)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9099)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9122)));
-            idx = cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9145)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(8965)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(8982)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9003)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9022)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9047)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9072)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9099)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9122)));
+            cboLocation.Items.Add(Localizer.GetResString(ResourceStringTable.ReadLengthPrefixedString(9145)));
 
             // Setting SelectedIndex raises cboLocation_SelectedIndexChanged, which overwrites both
             // paddings with presets. That is why the saved X and Y are assigned after this line.
@@ -445,11 +442,11 @@ namespace FloraScreensaver
         /// </summary>
         private bool ContainedInList(string strFile)
         {
-            string strInputFile = strFile.Replace("{machine}", frmMain.ImageFolder).ToLower();
+            string strInputFile = strFile.Replace(FloraDefaults.PathMedia, frmMain.ImageFolder).ToLower();
 
             for(int i=0;i<dtImages.Rows.Count;i++)
             {
-                if (dtImages.Rows[i]["ImageFullPath"].ToString().Replace("{machine}", frmMain.ImageFolder).ToLower() == strInputFile)
+                if (dtImages.Rows[i]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, frmMain.ImageFolder).ToLower() == strInputFile)
                 {
                     return false;
                 }
@@ -808,7 +805,7 @@ namespace FloraScreensaver
             {
                 if (!Directory.Exists(Path.GetDirectoryName(strImageListPath)))
                 {
-                    DirectoryInfo di = Directory.CreateDirectory(Path.GetDirectoryName(strImageListPath));
+                    Directory.CreateDirectory(Path.GetDirectoryName(strImageListPath));
                 }
                 
                 string strFileNameSource = Path.Combine(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node").OpenSubKey("Syveto B").OpenSubKey(Module.ScreensaverTheme).GetValue("DefaultContentFolder").ToString(), Path.GetFileName(strImageListPath));
@@ -822,7 +819,7 @@ namespace FloraScreensaver
             try
             {
                 DataSet dsImages = new DataSet();
-                XmlReadMode eReadXml = dsImages.ReadXml(strImageListPath);
+                dsImages.ReadXml(strImageListPath);
                 dtImages = dsImages.Tables[0];
                 // dtCaptions is replaced only when the file holds a second table; otherwise the
                 // empty table from the field initializer stays.
@@ -836,12 +833,12 @@ namespace FloraScreensaver
                 {
                     for (int i = 0; i < dtImages.Rows.Count; i++)
                     {
-                        dtImages.Rows[i]["ImageFullPath"] = dtImages.Rows[i]["ImageFullPath"].ToString().Replace(@"{machine}", strFolder);
+                        dtImages.Rows[i]["ImageFullPath"] = dtImages.Rows[i]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, strFolder);
                     }
 
                     for (int i = 0; i < dtCaptions.Rows.Count; i++)
                     {
-                        dtCaptions.Rows[i]["ImageFullPath"] = dtCaptions.Rows[i]["ImageFullPath"].ToString().Replace(@"{machine}", strFolder);
+                        dtCaptions.Rows[i]["ImageFullPath"] = dtCaptions.Rows[i]["ImageFullPath"].ToString().Replace(FloraDefaults.PathMedia, strFolder);
                     }
                 }
             }
@@ -967,7 +964,7 @@ namespace FloraScreensaver
             for (int i=0;i< mnuLanguage.DropDownItems.Count;i++)
             {
                 ToolStripMenuItem item = (ToolStripMenuItem)mnuLanguage.DropDownItems[i];
-                if((object)item == (object)oMNUSelected)
+                if(item == oMNUSelected)
                 {
                     item.Checked = true;
                 }
@@ -981,7 +978,7 @@ namespace FloraScreensaver
             for (int i = 0; i < mnuLanguageMore.DropDownItems.Count; i++)
             {
                 ToolStripMenuItem item = (ToolStripMenuItem)mnuLanguageMore.DropDownItems[i];
-                if ((object)item == (object)oMNUSelected)
+                if (item == oMNUSelected)
                 {
                     item.Checked = true;
                 }
@@ -1142,22 +1139,22 @@ namespace FloraScreensaver
 
         private void btnOpenSoftwareURL_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(ResourceStringTable.ReadLengthPrefixedString(14792));
+            Process.Start(ResourceStringTable.ReadLengthPrefixedString(14792));
         }
 
         private void btnOpenBlog_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(ResourceStringTable.ReadLengthPrefixedString(14865));
+            Process.Start(ResourceStringTable.ReadLengthPrefixedString(14865));
         }
 
         private void btnOpenRSS_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(ResourceStringTable.ReadLengthPrefixedString(14934));
+            Process.Start(ResourceStringTable.ReadLengthPrefixedString(14934));
         }
 
         private void btnPaypalDonate_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(ResourceStringTable.ReadLengthPrefixedString(8423));
+            Process.Start(ResourceStringTable.ReadLengthPrefixedString(8423));
         }
 
         private void btnInfo_Click(object sender, EventArgs e)
@@ -1190,12 +1187,12 @@ namespace FloraScreensaver
 
         private void btnHelpForum_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(@"https://sites.google.com/site/syvetobanalytics/");
+            Process.Start(@"https://sites.google.com/site/syvetobanalytics/");
         }
 
         private void btnAbHelp_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(Module.HelpURL);
+            Process.Start(Module.HelpURL);
         }
 
         private void mnuUninstall_Click(object sender, EventArgs e)
