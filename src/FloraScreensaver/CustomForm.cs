@@ -12,7 +12,7 @@ namespace FloraScreensaver
 	/// </summary>
 	public class CustomForm : Form
 	{
-		private bool _saved = false;
+		private bool _loaded = false;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -38,7 +38,7 @@ namespace FloraScreensaver
 		{
 			// Until OnLoad completes, nothing is painted behind the controls, not even the default
 			// background.
-			if (!_saved)
+			if (!_loaded)
 				return;
 			try
 			{
@@ -87,7 +87,7 @@ namespace FloraScreensaver
                 Application.UseWaitCursor = false;
 
                 // Set even when loading failed, so the gradient is drawn from now on.
-                _saved = true;
+                _loaded = true;
                 Invalidate();
             }
         }

@@ -195,7 +195,6 @@ namespace FloraScreensaver
 			base.OnPaint(e);
 			if (Selected)
 			{
-				FlowLayoutPanel pnlSelectedPictures = (FlowLayoutPanel)this.Parent;
 				// Two nested 1px rectangles make a 2px border. With Width 300 the outer one is 296
 				// wide, or 291 while FirstDraw is set.
 				int width = this.Width - 3;
@@ -240,7 +239,7 @@ namespace FloraScreensaver
 		/// This needs Parent and frmSettings set before the tile loads. The width fills the parent,
 		/// less the scroll bar and 10px.
 		/// </summary>
-		private void btnAddRemoveCaption_Load(object sender, EventArgs e)
+		private void MediaItem_Load(object sender, EventArgs e)
 		{
 			btnAddRemoveCaption.Font = new Font(btnAddRemoveCaption.Font.FontFamily, 8.25F);
 			btnAddRemoveCaption.Width = 106;
@@ -279,7 +278,6 @@ namespace FloraScreensaver
 				if (this.frmSettings.dtCaptions.Rows[x]["Guid"].ToString().ToLower() == this.Guid.ToLower())
 				{
 					drCaption = this.frmSettings.dtCaptions.Rows[x];
-					string d = drCaption["Caption"].ToString();
 					break;
 				}
 			}
@@ -302,45 +300,44 @@ namespace FloraScreensaver
 					if (index >= 0)
 					{
 						//update
-						int i = index;
-						this.frmSettings.dtCaptions.Rows[i]["Caption"] = frm.txtCaption.Text;
+						this.frmSettings.dtCaptions.Rows[index]["Caption"] = frm.txtCaption.Text;
 						// The style columns are written only when the style dialog was opened.
 						// Otherwise only the caption text changes.
 						if (frm.frmCaption != null)
 						{
-							this.frmSettings.dtCaptions.Rows[i]["PreviewMode"] =
+							this.frmSettings.dtCaptions.Rows[index]["PreviewMode"] =
 								false;
-							this.frmSettings.dtCaptions.Rows[i]["Position"] =
+							this.frmSettings.dtCaptions.Rows[index]["Position"] =
 								frm.frmCaption.cmbPosition.SelectedIndex;
-							this.frmSettings.dtCaptions.Rows[i]["X"] =
+							this.frmSettings.dtCaptions.Rows[index]["X"] =
 								(int)frm.frmCaption.nudCaptionX.Value;
-							this.frmSettings.dtCaptions.Rows[i]["Y"] =
+							this.frmSettings.dtCaptions.Rows[index]["Y"] =
 								(int)frm.frmCaption.nudCaptionY.Value;
 							// "{Transparent}" is stored in place of a color string.
-							this.frmSettings.dtCaptions.Rows[i]["BackColor"] =
+							this.frmSettings.dtCaptions.Rows[index]["BackColor"] =
 								frm.frmCaption.chkBackColorTransp.Checked ? "{Transparent}" : Module.ColorToString(frm.frmCaption.btnBackColor.BackColor);
-							this.frmSettings.dtCaptions.Rows[i]["FontColor"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontColor"] =
 								Module.ColorToString(frm.frmCaption.btnFontColor.BackColor);
-							this.frmSettings.dtCaptions.Rows[i]["FontShadowColor"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontShadowColor"] =
 								Module.ColorToString(frm.frmCaption.btnShadowColor.BackColor);
-							this.frmSettings.dtCaptions.Rows[i]["FontSize"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontSize"] =
 								(int)frm.frmCaption.nudFontSize.Value;
-							this.frmSettings.dtCaptions.Rows[i]["FontFamily"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontFamily"] =
 								frm.frmCaption.cmbFontFamily.SelectedItem.ToString();
-							this.frmSettings.dtCaptions.Rows[i]["FontBold"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontBold"] =
 								frm.frmCaption.chkBold.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["FontItalic"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontItalic"] =
 								frm.frmCaption.chkItalic.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["FontUnderline"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontUnderline"] =
 								frm.frmCaption.chkUnderline.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["FontStrikeout"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontStrikeout"] =
 								frm.frmCaption.chkStrikeout.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["FontAntialias"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontAntialias"] =
 								frm.frmCaption.chkAntialias.Checked;
-							this.frmSettings.dtCaptions.Rows[i]["FontShadow"] =
+							this.frmSettings.dtCaptions.Rows[index]["FontShadow"] =
 								frm.frmCaption.chkShadow.Checked;
 							// The alignment values are 0 for left, 1 for center and 2 for right.
-							this.frmSettings.dtCaptions.Rows[i]["TextAlignment"] =
+							this.frmSettings.dtCaptions.Rows[index]["TextAlignment"] =
 								frm.frmCaption.rdAlignLeft.Checked ? 0 :
 									frm.frmCaption.rdAlignCenter.Checked ? 1 : 2;
 						}
@@ -602,7 +599,7 @@ namespace FloraScreensaver
 			this.Controls.Add(this.lblName);
 			this.Controls.Add(this.pboPicture);
 			this.Name = "MediaItem";
-			this.Load += new EventHandler(this.btnAddRemoveCaption_Load);
+			this.Load += new EventHandler(this.MediaItem_Load);
 			this.Click += new EventHandler(this.MediaItem_Click);
 			this.MouseDown += new MouseEventHandler(this.pboPicture_MouseDown);
 			this.ChangeUICues += new UICuesEventHandler(this.MediaItem_ChangeUICues);

@@ -94,14 +94,14 @@ namespace FloraScreensaver
 			// The order of these items is the stored Position index as frmMain draws it (0 =
 			// Left_Top … 8 = Fullscreen, the center), and the switch in
 			// cmbPosition_SelectedIndexChanged depends on it.
-			int index = cmbPosition.Items.Add(Localizer.GetString("Left_Top"));
-			int index5 = cmbPosition.Items.Add(Localizer.GetString("Top_Center"));
-			int index3 = cmbPosition.Items.Add(Localizer.GetString("Right_Top"));
+			cmbPosition.Items.Add(Localizer.GetString("Left_Top"));
+			cmbPosition.Items.Add(Localizer.GetString("Top_Center"));
+			cmbPosition.Items.Add(Localizer.GetString("Right_Top"));
 			cmbPosition.Items.Add(Localizer.GetString("Right_Center"));
-			int index4 = cmbPosition.Items.Add(Localizer.GetString("Right_Bottom"));
+			cmbPosition.Items.Add(Localizer.GetString("Right_Bottom"));
 			cmbPosition.Items.Add(Localizer.GetString("Bottom_Center"));
-			int index2 = cmbPosition.Items.Add(Localizer.GetString("Left_Bottom"));
-			int index6 = cmbPosition.Items.Add(Localizer.GetString("Left_Center"));
+			cmbPosition.Items.Add(Localizer.GetString("Left_Bottom"));
+			cmbPosition.Items.Add(Localizer.GetString("Left_Center"));
 			cmbPosition.Items.Add(Localizer.GetString("Fullscreen"));
 			if (dr == null)
 			{
@@ -191,7 +191,7 @@ namespace FloraScreensaver
 		public static DataRow FillDefaultCaptionSettings(DataRow dr)
 		{
 			dr["PreviewMode"] = true;
-			dr["Position"] = int.Parse(Settings.Default.Position.ToString());
+			dr["Position"] = Settings.Default.Position;
 			dr["X"] = Settings.Default.X;
 			dr["Y"] = Settings.Default.Y;
 			dr["BackColor"] = Module.ColorToString(Settings.Default.BackColor);
