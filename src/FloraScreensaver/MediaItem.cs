@@ -336,10 +336,9 @@ namespace FloraScreensaver
 								frm.frmCaption.chkAntialias.Checked;
 							this.frmSettings.dtCaptions.Rows[index]["FontShadow"] =
 								frm.frmCaption.chkShadow.Checked;
-							// The alignment values are 0 for left, 1 for center and 2 for right.
 							this.frmSettings.dtCaptions.Rows[index]["TextAlignment"] =
-								frm.frmCaption.rdAlignLeft.Checked ? 0 :
-									frm.frmCaption.rdAlignCenter.Checked ? 1 : 2;
+								(int)(frm.frmCaption.rdAlignLeft.Checked ? CaptionOrizontalAlign.Left :
+									frm.frmCaption.rdAlignCenter.Checked ? CaptionOrizontalAlign.Center : CaptionOrizontalAlign.Right);
 						}
 					}
 					else
@@ -383,8 +382,8 @@ namespace FloraScreensaver
 							row["FontShadow"] =
 								frm.frmCaption.chkShadow.Checked;
 							row["TextAlignment"] =
-								frm.frmCaption.rdAlignLeft.Checked ? 0 :
-									frm.frmCaption.rdAlignCenter.Checked ? 1 : 2;
+								(int)(frm.frmCaption.rdAlignLeft.Checked ? CaptionOrizontalAlign.Left :
+									frm.frmCaption.rdAlignCenter.Checked ? CaptionOrizontalAlign.Center : CaptionOrizontalAlign.Right);
 						}
 						this.frmSettings.dtCaptions.Rows.Add(row);
 					}

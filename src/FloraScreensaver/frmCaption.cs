@@ -138,11 +138,10 @@ namespace FloraScreensaver
 				chkAntialias.Checked = Settings.Default.FontAntialias;
 				btnShadowColor.BackColor = Settings.Default.FontShadowColor;
 				chkShadow.Checked = Settings.Default.FontShadow;
-				// Alignment 0, 1 and 2 map to left, center and right. Any other value leaves no
-				// radio button checked.
-				rdAlignLeft.Checked = (Settings.Default.TextAlignment == 0);
-				rdAlignCenter.Checked = (Settings.Default.TextAlignment == 1);
-				rdAlignRight.Checked = (Settings.Default.TextAlignment == 2);
+				// A stored value that is no CaptionOrizontalAlign leaves no radio button checked.
+				rdAlignLeft.Checked = (Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Left);
+				rdAlignCenter.Checked = (Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Center);
+				rdAlignRight.Checked = (Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Right);
 			}
 			else
 			{
@@ -177,9 +176,9 @@ namespace FloraScreensaver
 				chkStrikeout.Checked = bool.Parse(dr["FontStrikeout"].ToString());
 				chkAntialias.Checked = bool.Parse(dr["FontAntialias"].ToString());
 				chkShadow.Checked = bool.Parse(dr["FontShadow"].ToString());
-				rdAlignLeft.Checked = (int.Parse(dr["TextAlignment"].ToString()) == 0);
-				rdAlignCenter.Checked = (int.Parse(dr["TextAlignment"].ToString()) == 1);
-				rdAlignRight.Checked = (int.Parse(dr["TextAlignment"].ToString()) == 2);
+				rdAlignLeft.Checked = (int.Parse(dr["TextAlignment"].ToString()) == (int)CaptionOrizontalAlign.Left);
+				rdAlignCenter.Checked = (int.Parse(dr["TextAlignment"].ToString()) == (int)CaptionOrizontalAlign.Center);
+				rdAlignRight.Checked = (int.Parse(dr["TextAlignment"].ToString()) == (int)CaptionOrizontalAlign.Right);
 			}
 		}
 

@@ -1295,13 +1295,12 @@ namespace FloraScreensaver
 
                             StringFormat sf = new StringFormat();
 
-                            // 0 = left, 1 = center, 2 = right
-                            if (Properties.Settings.Default.TextAlignment == 0)
+                            if (Properties.Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Left)
                             {
                                 sf.Alignment = StringAlignment.Near;
                             }
 
-                            else if (Properties.Settings.Default.TextAlignment == 1)
+                            else if (Properties.Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Center)
                             {
                                 sf.Alignment = StringAlignment.Center;
                                 // StringAlignment.Center centres the text on the drawing point.
@@ -1309,7 +1308,7 @@ namespace FloraScreensaver
                                 // position worked out above rather than shifting it left.
                                 draw_position_x += (int)(textsize.Width / 2);
                             }
-                            else if (Properties.Settings.Default.TextAlignment == 2)
+                            else if (Properties.Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Right)
                             {
                                 sf.Alignment = StringAlignment.Far;
                                 // StringAlignment.Far ends the text at the drawing point. Adding
@@ -1558,13 +1557,12 @@ namespace FloraScreensaver
 
                                 StringFormat sf = new StringFormat();
 
-                                // 0 = left, 1 = center, 2 = right
-                                if (TextAlignment == 0)
+                                if (TextAlignment == (int)CaptionOrizontalAlign.Left)
                                 {
                                     sf.Alignment = StringAlignment.Near;
                                 }
 
-                                else if (TextAlignment == 1)
+                                else if (TextAlignment == (int)CaptionOrizontalAlign.Center)
                                 {
                                     sf.Alignment = StringAlignment.Center;
                                     // Same correction as in ShowDefaultStyleCaption. Center
@@ -1572,7 +1570,7 @@ namespace FloraScreensaver
                                     // keep the computed box position.
                                     draw_position_x += (int)(textsize.Width / 2);
                                 }
-                                else if (TextAlignment == 2)
+                                else if (TextAlignment == (int)CaptionOrizontalAlign.Right)
                                 {
                                     sf.Alignment = StringAlignment.Far;
                                     // Far alignment ends the text at the point, so the full width

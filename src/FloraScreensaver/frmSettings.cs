@@ -163,9 +163,9 @@ namespace FloraScreensaver
             rtxtDefaultCaption.Text = Properties.Settings.Default.DefaultCaption;
             chkShowCaption.Checked = Properties.Settings.Default.ShowDefaultCaption;
 
-            rdoAlignLeft.Checked = Properties.Settings.Default.TextAlignment == 0;
-            rdoAlignCenter.Checked = Properties.Settings.Default.TextAlignment == 1;
-            rdoAlignRight.Checked = Properties.Settings.Default.TextAlignment == 2;
+            rdoAlignLeft.Checked = Properties.Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Left;
+            rdoAlignCenter.Checked = Properties.Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Center;
+            rdoAlignRight.Checked = Properties.Settings.Default.TextAlignment == (int)CaptionOrizontalAlign.Right;
 
             chkCopyImageSameAllMonitors.Checked = Properties.Settings.Default.SameImageForAllMonitors;
 
@@ -276,9 +276,8 @@ namespace FloraScreensaver
             Properties.Settings.Default.TransitionDuration = (int)numTransitionDuration.Value;
             
             Properties.Settings.Default.DefaultCaption = rtxtDefaultCaption.Text;
-            // Stored as 0 left, 1 center, 2 right; right is also the result when neither of the
-            // first two is checked.
-            Properties.Settings.Default.TextAlignment = (rdoAlignLeft.Checked ? 0 : (rdoAlignCenter.Checked ? 1 : 2));
+            // Right is also the result when neither of the first two is checked.
+            Properties.Settings.Default.TextAlignment = (int)(rdoAlignLeft.Checked ? CaptionOrizontalAlign.Left : (rdoAlignCenter.Checked ? CaptionOrizontalAlign.Center : CaptionOrizontalAlign.Right));
 
             Properties.Settings.Default.DescLatin = chkLatin.Checked;
             Properties.Settings.Default.DescEnglish = chkEnglish.Checked;
@@ -570,7 +569,7 @@ namespace FloraScreensaver
                 Properties.Settings.Default.FontShadowColor = btnFontShadowColor.BackColor;
                 Properties.Settings.Default.FontShadow = chkFontShadow.Checked;
 
-                Properties.Settings.Default.TextAlignment = (rdoAlignLeft.Checked ? 0 : (rdoAlignCenter.Checked ? 1 : 2));
+                Properties.Settings.Default.TextAlignment = (int)(rdoAlignLeft.Checked ? CaptionOrizontalAlign.Left : (rdoAlignCenter.Checked ? CaptionOrizontalAlign.Center : CaptionOrizontalAlign.Right));
 
                 // New rows keep only the path, caption text and Guid of the old ones; all other columns
                 // come from frmCaption.FillDefaultCaptionSettings. They are collected in a list
