@@ -28,11 +28,11 @@ namespace AppShell
 			// Returns null when nothing was loaded.
 			if (EmbeddedAssemblyLoader.embeddedAssembly == null)
 			{
-				return EmbeddedAssemblyLoader.embeddedAssembly;
+				return null;
 			}
-			foreach (string text in EmbeddedAssemblyLoader.embeddedAssembly.GetManifestResourceNames())
+			foreach (string resourceName in EmbeddedAssemblyLoader.embeddedAssembly.GetManifestResourceNames())
 			{
-				if (text == args.Name)
+				if (resourceName == args.Name)
 				{
 					return EmbeddedAssemblyLoader.embeddedAssembly;
 				}
@@ -43,26 +43,26 @@ namespace AppShell
 		private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
 		{
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
-			string text = EmbeddedAssemblyLoader.GetEmbeddedAssemblyName(executingAssembly);
+			string embeddedName = EmbeddedAssemblyLoader.GetEmbeddedAssemblyName(executingAssembly);
 			// Requests not starting with this name return null so other resolvers can handle them.
-			if (!args.Name.StartsWith(text))
+			if (!args.Name.StartsWith(embeddedName))
 			{
 				return null;
 			}
-			Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(text);
-			byte[] array = ResourceStreamReader.Decode(97L, manifestResourceStream);
-			return Assembly.Load(array);
+			Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(embeddedName);
+			byte[] assemblyBytes = ResourceStreamReader.Decode(97L, manifestResourceStream);
+			return Assembly.Load(assemblyBytes);
 		}
 
 		private static string GetEmbeddedAssemblyName(Assembly assembly)
 		{
-			string text = assembly.FullName;
-			int num = text.IndexOf(',');
-			if (num >= 0)
+			string name = assembly.FullName;
+			int comma = name.IndexOf(',');
+			if (comma >= 0)
 			{
-				text = text.Substring(0, num);
+				name = name.Substring(0, comma);
 			}
-			return text + '&';
+			return name + '&';
 		}
 
 		private static readonly Assembly embeddedAssembly;
