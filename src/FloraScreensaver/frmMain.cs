@@ -774,13 +774,13 @@ namespace FloraScreensaver
                 wb = this.Bounds.Width;
                 hb = this.Bounds.Height;
 
-                decimal wslide = Convert.ToDecimal(shownImage.Width);
-                decimal hslide = Convert.ToDecimal(shownImage.Height);
-                decimal newheight = Convert.ToDecimal(this.Bounds.Height);
+                decimal wslide = shownImage.Width;
+                decimal hslide = shownImage.Height;
+                decimal newheight = this.Bounds.Height;
 
-                decimal wb1 = Convert.ToDecimal(nextImage.Width);
-                decimal hb1 = Convert.ToDecimal(nextImage.Height);
-                decimal newheight1 = Convert.ToDecimal(this.Bounds.Height);
+                decimal wb1 = nextImage.Width;
+                decimal hb1 = nextImage.Height;
+                decimal newheight1 = this.Bounds.Height;
 
                 // Size and offset of both images when zoomed to the form's height
                 decimal newwidth2 = wslide * newheight / hslide;
@@ -794,15 +794,11 @@ namespace FloraScreensaver
                 int xbezel1 = this.Bounds.Width / 2 - nww1 / 2;
 
                 // Offsets of both images when centered at their own size
-                decimal xbezel = Convert.ToDecimal(this.Bounds.Width / 2 - shownImage.Width / 2);
-                int x1 = (int)xbezel;
-                decimal ybezel = Convert.ToDecimal(this.Bounds.Height / 2 - shownImage.Height / 2);
-                int y1 = (int)ybezel;
+                int x1 = this.Bounds.Width / 2 - shownImage.Width / 2;
+                int y1 = this.Bounds.Height / 2 - shownImage.Height / 2;
 
-                decimal xbezel1a = Convert.ToDecimal(this.Bounds.Width / 2 - nextImage.Width / 2);
-                int x2 = (int)xbezel1a;
-                decimal ybezel1 = Convert.ToDecimal(this.Bounds.Height / 2 - nextImage.Height / 2);
-                int y2 = (int)ybezel1;
+                int x2 = this.Bounds.Width / 2 - nextImage.Width / 2;
+                int y2 = this.Bounds.Height / 2 - nextImage.Height / 2;
 
                 bool slideUp = IsTransition(TransitionEffect.SlideUp, 3);
                 bool slideDown = IsTransition(TransitionEffect.SlideDown, 2);
@@ -1396,8 +1392,8 @@ namespace FloraScreensaver
         private decimal AdjustedImageWidth(Image img)
         {
             // Width of the image when scaled to the form's height
-            decimal orgimgHeight = Convert.ToDecimal(img.Height);
-            decimal orgimgWidth = Convert.ToDecimal(img.Width);
+            decimal orgimgHeight = img.Height;
+            decimal orgimgWidth = img.Width;
             decimal adjustedImgHeight = this.Bounds.Height;
 
             // Example: a 4000×3000 image on a 1080-high form gives 4000 × 1080 / 3000 = 1440.
