@@ -545,20 +545,13 @@ namespace FloraScreensaver
         }
 
         /// <summary>
-        /// Get next image filepath
+        /// Get next image index
         /// </summary>
         /// <returns></returns>
         public int GetNextImageIndex()
         {
             // Every new pick resets the slide, so a fresh picture never starts part-way uncovered.
             slidePosition = 0;
-            // Is the random generator initialized
-            if (r == null)
-            {
-                r = new Random();
-                r.Next(0, dtImages.Rows.Count - 1);
-            }
-
             int i = 0;
             int next = -1;
             while (i < 5)
